@@ -1,0 +1,73 @@
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace UpdateTool
+{
+    public class MyButton : Button
+    {
+        private bool isMouseDown = false;
+
+        public MyButton()
+        {
+            this.MouseDown += MyButton_MouseDown;
+            this.MouseUp += MyButton_MouseUp;
+            this.Paint += MyButton_Paint;
+        }
+
+        private void MyButton_MouseDown(object sender, MouseEventArgs e)
+        {
+            isMouseDown = true;
+            this.Invalidate(); // Redraw button to reflect press state
+        }
+
+        private void MyButton_MouseUp(object sender, MouseEventArgs e)
+        {
+            isMouseDown = false;
+            this.Invalidate(); // Redraw button to reflect release state
+        }
+
+        private void MyButton_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            Rectangle rect = this.ClientRectangle;
+
+            // Set background color
+            g.FillRectangle(new SolidBrush(BackColor), rect);
+
+            // Set text color
+            Color textColor = ForeColor;
+
+            // Adjust color when pressed
+            if (isMouseDown)
+            {
+                ControlPaint.DrawBorder(g, rect,
+                    Color.White, 2, ButtonBorderStyle.Solid,
+                    Color.White, 2, ButtonBorderStyle.Solid,
+                    Color.LightGray, 2, ButtonBorderStyle.Solid,
+                    Color.LightGray, 2, ButtonBorderStyle.Solid);
+
+            }
+
+            // Adjust color when disabled
+            if (!this.Enabled)
+            {
+                textColor = Color.Gray;
+                ControlPaint.DrawBorder(g, rect,
+                    SystemColors.ControlDark, 2, ButtonBorderStyle.Solid,
+                    SystemColors.ControlDark, 2, ButtonBorderStyle.Solid,
+                    SystemColors.ControlDark, 2, ButtonBorderStyle.Solid,
+                    SystemColors.ControlDark, 2, ButtonBorderStyle.Solid);
+            }
+
+            // Set text format
+            StringFormat sf = new StringFormat
+            {
+                Alignment = StringAlignment.Center,
+                LineAlignment = StringAlignment.Center
+            };
+
+            // Draw text
+            g.DrawString(this.Text, this.Font, new SolidBrush(textColor), rect, sf);
+        }
+    }
+}
