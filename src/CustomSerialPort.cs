@@ -39,20 +39,48 @@ namespace UpdateTool
             this.DtrEnable = false;
             // RTS
             this.RtsEnable = false;
-            // dont drop 0x00
-            this.DiscardNull = false;
             // encode
             this.Encoding = new UTF8Encoding();
             // flow
             this.Handshake = Handshake.None;
-            // threshold byte num
-            this.ReceivedBytesThreshold = 4;
             // r-buffer
             this.ReadBufferSize = 4146;
             // w-buffer
             this.WriteBufferSize = 4146;
         }
         public byte m_uIndex = 0;
+
+        /// <summary>
+        /// 检查 COM 口是否被其他程序占用
+        /// </summary>
+        /// <returns>返回 true 表示被占用，false 表示未被占用</returns>
+        public bool IsCOMPortInUse()
+        {
+            try
+            {
+                // 尝试打开端口（必须关闭以释放端口资源）
+                if (!IsOpen)  // 确保当前端口未打开
+                {
+                    Open();
+                    Close();
+                    return false; // 如果能成功打开和关闭，说明端口没有被占用
+                }
+                else
+                {
+                    return true; // 如果端口已经打开，假定其他程序占用了端口
+                }
+
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // 占用的情况下，会抛出 UnauthorizedAccessException 异常
+                return true; // 被占用
+            }
+            catch (Exception)
+            {
+                return false; // 其他错误，默认认为端口未被占用
+            }
+        }
 
         public byte CheckDataXOR(byte[] CheckData, uint CheckLen, byte StartValue)
         {

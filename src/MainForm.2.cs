@@ -358,7 +358,7 @@ namespace UpdateTool
                 }
                 else
                 {
-                    UpdateLabelResult("text_file_not_exist");
+                    UpdateLabelResult("text_mcu_file_is_not_exist");
                 }
             }
             this.Invoke(new Action(EnableAllControls));
@@ -555,7 +555,7 @@ namespace UpdateTool
                 }
                 else
                 {
-                    UpdateLabelResult("text_file_not_exist");
+                    UpdateLabelResult("text_flash_file_is_not_exist");
                 }
             }
             
@@ -675,7 +675,7 @@ namespace UpdateTool
             tFileInfo = new FileInfo(tMCUFlashPath);
             if (!tFileInfo.Exists)
             {
-                UpdateLabelResult("text_file_not_exist");
+                UpdateLabelResult("text_mcu_file_is_not_exist");
                 this.Invoke(new Action(EnableAllControls));
                 return;
             }
@@ -801,7 +801,7 @@ namespace UpdateTool
             tFileInfo = new FileInfo(tSPIFlashPath);
             if (!tFileInfo.Exists)
             {
-                UpdateLabelResult("text_file_not_exist");
+                UpdateLabelResult("text_flash_file_is_not_exist");
                 this.Invoke(new Action(EnableAllControls));
                 return;
             }

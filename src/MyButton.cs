@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -6,12 +7,43 @@ namespace UpdateTool
     public class MyButton : Button
     {
         private bool isMouseDown = false;
+        public bool bMyEnable;
 
         public MyButton()
         {
+            bMyEnable = true;
             this.MouseDown += MyButton_MouseDown;
             this.MouseUp += MyButton_MouseUp;
             this.Paint += MyButton_Paint;
+        }
+
+        /// <summary>
+        /// Red marks enabled and grey marks disabled; the Enabled property itself is left
+        /// unchanged.
+        /// </summary>
+        public void SetEnable(bool flag)
+        {
+            bMyEnable = flag;
+            if (bMyEnable)
+            {
+                this.BackColor = Color.FromArgb(200, 45, 32);
+            }
+            else
+            {
+                this.BackColor = Color.FromArgb(192, 191, 190);
+            }
+        }
+
+        public bool IsEnable()
+        {
+            return bMyEnable;
+        }
+
+        /// <summary>
+        /// Left empty so the base hover handling never runs.
+        /// </summary>
+        protected override void OnMouseEnter(EventArgs e)
+        {
         }
 
         private void MyButton_MouseDown(object sender, MouseEventArgs e)

@@ -19,6 +19,7 @@ namespace UpdateTool
             this.DoubleBuffered = true;
 
             // Set background color to transparent 
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             this.BackColor = System.Drawing.Color.Transparent; // Transparent background  
 
             this.Resize += (s, e) => this.Refresh(); // Ensure repaint upon resizing

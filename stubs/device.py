@@ -1,0 +1,87 @@
+#!/usr/bin/env python3
+"""Stand-in for the hand-held diagnostic device (hardware), not part of the program.
+
+Opens a pseudo-terminal, links its slave at --link (/dev/ttyUSB<n>, so SerialPort.GetPortNames
+lists it) and answers CustomSerialPort's frames on the master side:
+  host to device: 55 AA idx lenH lenL cmdH cmdL [addr(4) len(2) data] xor
+  device to host: AA 55 idx lenH lenL cmdH cmdL payload xor   (idx echoed)
+A frame whose XOR is wrong gets no answer.
+"""
+import argparse
+import os
+import signal
+import sys
+import tty
+
+parser = argparse.ArgumentParser()
+parser.add_argument("--link", default="/dev/ttyUSB7")
+parser.add_argument("--identity", default="YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115",
+                    help="brand-type-mcu-spiflash-lcd-lang-hw-sw-yymmdd")
+args = parser.parse_args()
+
+# The identity as the device sends it: padded with '-' and '&' to over 48 characters.
+identity = (args.identity + "-").ljust(64, "&").encode()
+
+
+def xor(data):
+    value = 0
+    for byte in data:
+        value ^= byte
+    return value
+
+
+def answer(cmd, body):
+    if cmd == 0x8002:
+        return b""
+    if cmd == 0x8001:
+        return b"\x00"
+    if cmd == 0x600D:
+        return identity
+    return None
+
+
+def main():
+    master, slave = os.openpty()
+    tty.setraw(slave)
+    if os.path.islink(args.link):
+        os.unlink(args.link)
+    os.symlink(os.ttyname(slave), args.link)
+
+    def stop(*_):
+        if os.path.islink(args.link):
+            os.unlink(args.link)
+        sys.exit(0)
+
+    signal.signal(signal.SIGTERM, stop)
+    signal.signal(signal.SIGINT, stop)
+    print("device stand-in on", args.link, flush=True)
+
+    buf = b""
+    while True:
+        buf += os.read(master, 65536)
+        while True:
+            start = buf.find(b"\x55\xaa")
+            if start < 0:
+                buf = buf[-1:]
+                break
+            buf = buf[start:]
+            if len(buf) < 5:
+                break
+            length = (buf[3] << 8) | buf[4]
+            if len(buf) < 5 + length + 1:
+                break
+            frame = buf[:5 + length]
+            if xor(frame) != buf[5 + length]:
+                buf = buf[2:]
+                continue
+            buf = buf[5 + length + 1:]
+            cmd = (frame[5] << 8) | frame[6]
+            body = answer(cmd, frame[7:])
+            if body is None:
+                continue
+            payload = bytes([cmd >> 8, cmd & 0xFF]) + body
+            reply = b"\xaa\x55" + bytes([frame[2], len(payload) >> 8, len(payload) & 0xFF]) + payload
+            os.write(master, reply + bytes([xor(reply)]))
+
+
+main()
