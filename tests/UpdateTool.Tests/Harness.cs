@@ -1,0 +1,142 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using UpdateTool;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace UpdateTool.Tests
+{
+    /// <summary>
+    /// One message loop on its own thread, as Program.Main runs it; the tests hand their steps
+    /// to it. Forms are hidden, never closed: MainForm.OnFormClosing ends the process.
+    /// </summary>
+    static class Ui
+    {
+        static Control marshal;
+
+        static Ui()
+        {
+            // The loop's thread must not touch this class's statics while this constructor runs.
+            var ready = new ManualResetEventSlim();
+            Control control = null;
+            var thread = new Thread(() =>
+            {
+                control = new Control();
+                control.Handle.ToString();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            marshal = control;
+        }
+
+        public static T Run<T>(Func<T> step) => (T)marshal.Invoke(step);
+
+        public static void Run(Action step) => marshal.Invoke(step);
+
+        public static void WaitFor(Func<bool> condition, string what, int milliseconds = 30000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!Run(condition))
+            {
+                Assert.True(watch.ElapsedMilliseconds < milliseconds, "timed out waiting for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        public static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        public static string Text(string key) => MainForm.GetTextFromResx(key);
+
+        /// <summary>Connects through SSCOMForm as a user does; returns the SSCOM form and the main form it opened, if any.</summary>
+        public static (SSCOMForm, MainForm) Connect(string port)
+        {
+            return Run(() =>
+            {
+                int before = Application.OpenForms.OfType<MainForm>().Count();
+                var sscom = new SSCOMForm();
+                sscom.Show();
+                var ports = Field<ComboBox>(sscom, "comboBoxPort");
+                ports.SelectedItem = port;
+                if (port == null)
+                {
+                    ports.SelectedIndex = -1;
+                }
+                Field<MyButton>(sscom, "btnConnect").PerformClick();
+                var opened = Application.OpenForms.OfType<MainForm>().Skip(before).LastOrDefault();
+                sscom.Hide();
+                return (sscom, opened);
+            });
+        }
+
+        public static MainForm ConnectAndLoad(string port)
+        {
+            var main = Connect(port).Item2;
+            Assert.NotNull(main);
+            WaitFor(() => Field<Label>(main, "labelTypeValue").Text == MainForm.m_str_device_type, "the main form to show the device");
+            return main;
+        }
+    }
+
+    /// <summary>The device stand-in (stubs/device.py) on a pseudo-terminal linked at a ttyUSB name.</summary>
+    sealed class Device : IDisposable
+    {
+        public const string Identity = "YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115";
+        public const string CT600HW1Identity = "YH-CT600-AT32F403AVCT7-M8-320240P-EN-1.0-1.0-241115";
+
+        public static readonly string Repo = FindRepo();
+
+        public readonly string Port;
+        readonly Process process;
+
+        public Device(string identity = Identity, string port = "/dev/ttyUSB7", string extra = "")
+            : this("\"" + Path.Combine(Repo, "stubs", "device.py") + "\" --link " + port + " --identity " + identity + " " + extra, port)
+        {
+        }
+
+        Device(string arguments, string port)
+        {
+            Port = port;
+            process = Process.Start(new ProcessStartInfo("python3", arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            process.StandardOutput.ReadLine();
+        }
+
+        /// <summary>A pseudo-terminal that nothing answers.</summary>
+        public static Device Silent(string port)
+        {
+            return new Device("-c \"import os,time;m,s=os.openpty();os.path.lexists('" + port + "') and os.unlink('" + port + "');"
+                + "os.symlink(os.ttyname(s),'" + port + "');print('ok',flush=True);time.sleep(600)\"", port);
+        }
+
+        public void Dispose()
+        {
+            MainForm.ExitThreadAndSSCOM();
+            process.Kill();
+            process.WaitForExit();
+        }
+
+        static string FindRepo()
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
+            {
+                dir = dir.Parent;
+            }
+            return dir.FullName;
+        }
+    }
+}
