@@ -127,6 +127,7 @@ namespace UpdateTool.Tests
             MainForm.ExitThreadAndSSCOM();
             process.Kill();
             process.WaitForExit();
+            File.Delete(Port);
         }
 
         static string FindRepo()
