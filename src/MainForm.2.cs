@@ -1222,7 +1222,14 @@ namespace UpdateTool
 
             LoadPageItem();
 
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(m_strCurrentLang);
+            try
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(m_strCurrentLang);
+            }
+            catch (CultureNotFoundException)
+            {
+                // Mono knows no culture CN, TW or CZ; SetLanguage below goes on without it too.
+            }
             Console.WriteLine(m_strCurrentLang);
             SetLanguage(m_strCurrentLang);
 

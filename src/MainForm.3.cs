@@ -137,7 +137,14 @@ namespace UpdateTool
             Settings.Default.LastSelectLang = cultureCode;
             Settings.Default.Save();
 
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureCode); // 设置新的文化
+            try
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(cultureCode); // 设置新的文化
+            }
+            catch (CultureNotFoundException)
+            {
+                // Mono knows no culture CN, TW or CZ; the texts come from LangRes<code> all the same.
+            }
 
             m_strCurrentLang = cultureCode;
             LoadLocalizedTexts(); // 重新加载窗体文本
