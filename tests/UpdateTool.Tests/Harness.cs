@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,7 +15,8 @@ namespace UpdateTool.Tests
 {
     /// <summary>
     /// One message loop on its own thread, as Program.Main runs it; the tests hand their steps
-    /// to it. Forms are hidden, never closed: MainForm.OnFormClosing ends the process.
+    /// to it. Main forms are hidden, never closed: MainForm.OnFormClosing ends the process, and
+    /// a hidden form opened first refuses Application.Exit (SelfUpdateForm's Update calls it).
     /// </summary>
     static class Ui
     {
@@ -29,6 +31,10 @@ namespace UpdateTool.Tests
             {
                 control = new Control();
                 control.Handle.ToString();
+                var sentinel = new Form();
+                sentinel.FormClosing += (sender, e) => e.Cancel = e.CloseReason == CloseReason.ApplicationExitCall;
+                sentinel.Show();
+                sentinel.Hide();
                 ready.Set();
                 Application.Run();
             });
@@ -139,5 +145,64 @@ namespace UpdateTool.Tests
             }
             return dir.FullName;
         }
+    }
+
+    /// <summary>
+    /// The update server stand-in: a tree made by stubs/server_tree.py, served by python3 -m
+    /// http.server on port 80 (test.sh points updates.example at this machine).
+    /// </summary>
+    static class Server
+    {
+        public static readonly string Root = Path.Combine(Path.GetTempPath(), "UpdateToolServer");
+
+        static Process http;
+
+        static Server()
+        {
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Stop();
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => Stop();
+        }
+
+        public static void Start(string identity = Device.Identity, string toolVersion = "V2.4")
+        {
+            Stop();
+            if (Directory.Exists(Root))
+            {
+                Directory.Delete(Root, true);
+            }
+            Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Device.Repo, "stubs", "server_tree.py") + "\" --out \"" + Root
+                + "\" --identity " + identity + " --tool-version " + toolVersion) { UseShellExecute = false }).WaitForExit();
+            http = Process.Start(new ProcessStartInfo("python3", "-m http.server 80 --bind 127.0.0.1 --directory \"" + Root + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            http.BeginOutputReadLine();
+            http.BeginErrorReadLine();
+            for (var watch = Stopwatch.StartNew(); ; Thread.Sleep(100))
+            {
+                try
+                {
+                    new TcpClient("127.0.0.1", 80).Close();
+                    return;
+                }
+                catch (SocketException) when (watch.ElapsedMilliseconds < 10000)
+                {
+                }
+            }
+        }
+
+        public static void Stop()
+        {
+            if (http != null)
+            {
+                http.Kill();
+                http.WaitForExit();
+                http = null;
+            }
+        }
+
+        public static string File(params string[] path) => Path.Combine(new[] { Root, "uploads" }.Concat(path).ToArray());
     }
 }
