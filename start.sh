@@ -5,7 +5,7 @@
 # program, inside xvfb-run where there is no display.
 set -e
 cd "$(dirname "$0")"
-identity=${DEVICE_IDENTITY:-YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115}
+identity=${DEVICE_IDENTITY:-YH-CT200-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115}
 mkdir -p stubs/bin
 gcc -shared -fPIC -o stubs/bin/ptyshim.so stubs/ptyshim.c -ldl
 dotnet build src -c Release -v q -nologo

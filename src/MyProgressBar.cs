@@ -7,7 +7,16 @@ namespace UpdateTool
     {
         public int Minimum { get; set; } = 0;
         public int Maximum { get; set; } = 100;
-        public int Value { get; set; } = 0;
+        private int progressValue = 0;
+        public int Value
+        {
+            get { return progressValue; }
+            set
+            {
+                progressValue = value;
+                this.Invalidate(); // Repaint with the new value
+            }
+        }
         public int Step { get; set; } = 1;
 
         private int segmentWidth = 70; // Width of each blue segment
@@ -58,6 +67,13 @@ namespace UpdateTool
 
                     Rectangle segmentRect = new Rectangle(x, y, width, height);
 
+                    // Draw border frame first: it is filled, and the segment goes on top of it
+                    using (Pen borderPen = new Pen(borderColor, 3))
+                    {
+                        DrawRoundedRect(g, new Rectangle(x-3, y,
+                            width + 8, height), borderPen.Color);
+                    }
+
                     if (i < Value / (segmentWidth + segmentGap)) // Filled segments
                     {
                         DrawRoundedRect(g, segmentRect, filledColor);
@@ -65,13 +81,6 @@ namespace UpdateTool
                     else // Empty segments
                     {
                         DrawRoundedRect(g, segmentRect, emptyColor);
-                    }
-
-                    // Draw border frame
-                    using (Pen borderPen = new Pen(borderColor, 3))
-                    {
-                        DrawRoundedRect(g, new Rectangle(x-3, y,
-                            width + 8, height), borderPen.Color);
                     }
 
                 }
@@ -99,7 +108,7 @@ namespace UpdateTool
                 Color emptyColor = Color.White;  // White with transparency
                 Color borderColor = Color.Black; // Border color
 
-                int progress = (int)(Value / (Maximum - Minimum));
+                int progress = (Value - Minimum) * 100 / (Maximum - Minimum); // percentage
                 int filledSegments = progress / (Maximum / totalSegments);
 
                 // Draw segments using DrawRoundedRect
@@ -111,6 +120,13 @@ namespace UpdateTool
                     int height = controlHeight - 2; // 设置高度，防止太薄
 
                     Rectangle segmentRect = new Rectangle(x, y, width, height);
+
+                    // Draw border frame first: it is filled, and the segment goes on top of it
+                    using (Pen borderPen = new Pen(borderColor, 3))
+                    {
+                        DrawRoundedRect(g, new Rectangle(x-3, y,
+                            width + 8, height), borderPen.Color);
+                    }
 
                     if (i < filledSegments) // Filled segments
                     {
@@ -144,13 +160,6 @@ namespace UpdateTool
                     else // Empty segments
                     {
                         DrawRoundedRect(g, segmentRect, emptyColor);
-                    }
-
-                    // Draw border frame
-                    using (Pen borderPen = new Pen(borderColor, 3))
-                    {
-                        DrawRoundedRect(g, new Rectangle(x-3, y,
-                            width + 8, height), borderPen.Color);
                     }
 
                 }

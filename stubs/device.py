@@ -5,7 +5,9 @@ Opens a pseudo-terminal, links its slave at --link (/dev/ttyUSB<n>, so SerialPor
 lists it) and answers CustomSerialPort's frames on the master side:
   host to device: 55 AA idx lenH lenL cmdH cmdL [addr(4) len(2) data] xor
   device to host: AA 55 idx lenH lenL cmdH cmdL payload xor   (idx echoed)
-A frame whose XOR is wrong gets no answer.
+A frame whose XOR is wrong gets no answer. The MCU and SPI flash images it is sent are kept
+and summed from what was stored; with --store DIR they are also written to DIR/mcu.bin and
+DIR/flash.bin, and each frame's command, address and data length to DIR/frames.log.
 """
 import argparse
 import os
@@ -15,8 +17,10 @@ import tty
 
 parser = argparse.ArgumentParser()
 parser.add_argument("--link", default="/dev/ttyUSB7")
-parser.add_argument("--identity", default="YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115",
+parser.add_argument("--identity", default="YH-CT200-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115",
                     help="brand-type-mcu-spiflash-lcd-lang-hw-sw-yymmdd")
+parser.add_argument("--flash-size", type=int, default=8 * 1024 * 1024)
+parser.add_argument("--store")
 args = parser.parse_args()
 
 # The identity as the device sends it: padded with '-' and '&' to over 48 characters.
@@ -30,11 +34,40 @@ def xor(data):
     return value
 
 
+memory = {"mcu": bytearray(), "flash": bytearray()}
+
+
+def store(name, address, data):
+    image = memory[name]
+    if len(image) < address + len(data):
+        image.extend(bytes(address + len(data) - len(image)))
+    image[address:address + len(data)] = data
+    if args.store:
+        with open(os.path.join(args.store, name + ".bin"), "wb") as f:
+            f.write(image)
+
+
 def answer(cmd, body):
+    address = int.from_bytes(body[0:4], "big")
+    data = body[6:6 + int.from_bytes(body[4:6], "big")]
+    if args.store:
+        with open(os.path.join(args.store, "frames.log"), "a") as f:
+            f.write("%04X %d %d\n" % (cmd, address, len(data)))
     if cmd == 0x8002:
         return b""
-    if cmd == 0x8001:
+    if cmd in (0x8001, 0x8003, 0x6009):
+        if cmd == 0x8003:
+            memory["mcu"] = bytearray(address)
+        if cmd == 0x6009:
+            memory["flash"] = bytearray()
         return b"\x00"
+    if cmd in (0x8004, 0x6008):
+        store("mcu" if cmd == 0x8004 else "flash", address, data)
+        return b"\x00"
+    if cmd in (0x8005, 0x600A):
+        return (sum(memory["mcu" if cmd == 0x8005 else "flash"]) & 0xFFFFFFFF).to_bytes(4, "big")
+    if cmd == 0x6003:
+        return args.flash_size.to_bytes(4, "big")
     if cmd == 0x600D:
         return identity
     return None

@@ -24,7 +24,7 @@ HEADER = b"YAWOA"
 
 parser = argparse.ArgumentParser()
 parser.add_argument("--out", required=True)
-parser.add_argument("--identity", default="YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115")
+parser.add_argument("--identity", default="YH-CT200-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115")
 parser.add_argument("--firmware", nargs="+", default=["V1.0", "V1.1"])
 parser.add_argument("--tool-version", default="V2.5")
 args = parser.parse_args()

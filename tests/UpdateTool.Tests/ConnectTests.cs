@@ -18,7 +18,7 @@ namespace UpdateTool.Tests
                 Ui.Run(() =>
                 {
                     Assert.Equal("YH", Ui.Field<Label>(main, "labelBrandValue").Text);
-                    Assert.Equal("CT300", Ui.Field<Label>(main, "labelTypeValue").Text);
+                    Assert.Equal("CT200", Ui.Field<Label>(main, "labelTypeValue").Text);
                     Assert.Equal("V1.0", Ui.Field<Label>(main, "labelFirmwareVerValue").Text);
                     Assert.Equal("G6", Ui.Field<Label>(main, "labelMCUIDValue").Text);
                     Assert.Equal("2024/11/15", Ui.Field<Label>(main, "labelReleaseDateValue").Text);
@@ -26,7 +26,7 @@ namespace UpdateTool.Tests
                 });
                 Assert.Equal("GD32F303RCT6", MainForm.m_str_device_mcu_name);
                 Assert.Equal("241115", MainForm.m_str_device_date_ymd);
-                Assert.Equal(Path.Combine(AppContext.BaseDirectory, "CT300"), MainForm.m_strLocalFolderPath);
+                Assert.Equal(Path.Combine(AppContext.BaseDirectory, "CT200"), MainForm.m_strLocalFolderPath);
                 Assert.Equal(device.Port, Settings.Default.LastSelectCOM);
             }
         }
@@ -45,7 +45,7 @@ namespace UpdateTool.Tests
                 Assert.Equal(Ui.Text("text_device_info_err"), Ui.Run(() => Ui.Field<Label>(sscom, "labelStatus").Text));
             }
 
-            using (var device = new Device("YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0"))
+            using (var device = new Device("YH-CT200-GD32F303RCT6-M8-320240P-EN-1.0-1.0"))
             {
                 (sscom, main) = Ui.Connect(device.Port);
                 Assert.Null(main);

@@ -97,7 +97,7 @@ namespace UpdateTool.Tests
     /// <summary>The device stand-in (stubs/device.py) on a pseudo-terminal linked at a ttyUSB name.</summary>
     sealed class Device : IDisposable
     {
-        public const string Identity = "YH-CT300-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115";
+        public const string Identity = "YH-CT200-GD32F303RCT6-M8-320240P-EN-1.0-1.0-241115";
         public const string CT600HW1Identity = "YH-CT600-AT32F403AVCT7-M8-320240P-EN-1.0-1.0-241115";
 
         public static readonly string Repo = FindRepo();

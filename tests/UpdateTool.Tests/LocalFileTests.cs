@@ -27,7 +27,7 @@ namespace UpdateTool.Tests
                 File.WriteAllBytes(Path.Combine(Folder, name), bytes);
             }
             MainForm.m_strLocalFolderPath = Folder;
-            MainForm.m_str_device_type = "CT300";
+            MainForm.m_str_device_type = "CT200";
             return Ui.Run(() =>
             {
                 new MainForm().CheckLocalFiles();

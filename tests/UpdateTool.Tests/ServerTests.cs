@@ -9,7 +9,7 @@ namespace UpdateTool.Tests
 {
     public class ServerTests
     {
-        const string OtherDevice = "YH-CT300-STM32F103RCT6-M8-320240P-EN-1.0-1.0-241115";
+        const string OtherDevice = "YH-CT200-STM32F103RCT6-M8-320240P-EN-1.0-1.0-241115";
 
         /// <summary>Leaves in the local folder the firmware pair of a server version, or nothing.</summary>
         static void LocalFiles(string version, params string[] files)
@@ -122,7 +122,7 @@ namespace UpdateTool.Tests
         public void AMissingDeviceImageIsFetchedAndShown()
         {
             Server.Start();
-            string local = Path.Combine(AppContext.BaseDirectory, "Devices", "CT300.bin");
+            string local = Path.Combine(AppContext.BaseDirectory, "Devices", "CT200.bin");
             File.Delete(local);
             using (var device = new Device())
             {
