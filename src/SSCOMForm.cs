@@ -12,10 +12,10 @@ namespace UpdateTool
     /// </summary>
     public class SSCOMForm : Form
     {
-        public ComboBox comboBoxPort;
-        public MyButton btnRefresh;
-        public MyButton btnConnect;
-        public Label labelStatus;
+        private ComboBox comboBoxPort;
+        private MyButton btnRefresh;
+        private MyButton btnConnect;
+        private Label labelStatus;
 
         private bool bConnected = false;
 
@@ -45,7 +45,7 @@ namespace UpdateTool
             LoadPorts();
         }
 
-        public void btnConnect_Click(object sender, EventArgs e)
+        private void btnConnect_Click(object sender, EventArgs e)
         {
             if (comboBoxPort.SelectedItem == null)
             {

@@ -21,7 +21,7 @@ namespace UpdateTool.Tests
         {
             Ui.Run(() =>
             {
-                var texts = LangResources.Of(code);
+                var texts = new System.Resources.ResourceManager("UpdateTool.LangRes" + code, typeof(MainForm).Assembly);
                 Assert.Equal(texts.GetString("text_brand"), Ui.Field<Label>(main, "labelBrand").Text);
                 Assert.Equal(texts.GetString("text_device_type"), Ui.Field<Label>(main, "labelType").Text);
                 Assert.Equal(texts.GetString("text_check_update"), Ui.Field<MyButton>(main, "btnCheckUpdate").Text);
@@ -90,11 +90,5 @@ namespace UpdateTool.Tests
             Settings.Default.Reload();
             Assert.Equal("EN", Settings.Default.LastSelectLang);
         }
-    }
-
-    static class LangResources
-    {
-        public static System.Resources.ResourceManager Of(string code) =>
-            new System.Resources.ResourceManager("UpdateTool.LangRes" + code, typeof(MainForm).Assembly);
     }
 }
