@@ -31,19 +31,6 @@ namespace UpdateTool.Tests
                 .Select(fields => (long.Parse(fields[1]), int.Parse(fields[2])))
                 .ToArray();
 
-        static void LocalFiles(string version, params string[] files)
-        {
-            Directory.CreateDirectory(MainForm.m_strLocalFolderPath);
-            foreach (string file in Directory.GetFiles(MainForm.m_strLocalFolderPath))
-            {
-                File.Delete(file);
-            }
-            foreach (string file in files)
-            {
-                File.Copy(Server.File("YH", version, file), Path.Combine(MainForm.m_strLocalFolderPath, file));
-            }
-        }
-
         static void FirmwareUpdate(MainForm main, string result)
         {
             Ui.Run(() => Ui.Field<MyButton>(main, "btnFirmwareUpdate").PerformClick());
@@ -64,7 +51,7 @@ namespace UpdateTool.Tests
             using (var device = StoringDevice())
             {
                 var main = Ui.ConnectAndLoad(device.Port);
-                LocalFiles("V1.1", MainForm.requiredFiles);
+                Server.LocalFiles("V1.1", MainForm.requiredFiles);
                 FirmwareUpdate(main, "text_update_success");
 
                 AssertProgrammed(MainForm.requiredFiles);
@@ -80,7 +67,7 @@ namespace UpdateTool.Tests
             using (var device = StoringDevice(Device.CT600HW1Identity))
             {
                 var main = Ui.ConnectAndLoad(device.Port);
-                LocalFiles("V1.1", MainForm.requiredH1Files);
+                Server.LocalFiles("V1.1", MainForm.requiredH1Files);
                 FirmwareUpdate(main, "text_update_success");
 
                 AssertProgrammed(MainForm.requiredH1Files);
@@ -97,11 +84,11 @@ namespace UpdateTool.Tests
             {
                 var main = Ui.ConnectAndLoad(device.Port);
 
-                LocalFiles("V1.1", "FLASH.BIN");
+                Server.LocalFiles("V1.1", "FLASH.BIN");
                 Ui.Run(() => Ui.Field<MyButton>(main, "btnFirmwareUpdate").PerformClick());
                 Assert.Equal(Ui.Text("text_file_miss_please_download"), Ui.Run(() => main.MessageFormInstance.labelCheckUpdateResult.Text));
 
-                LocalFiles("V1.1", MainForm.requiredFiles);
+                Server.LocalFiles("V1.1", MainForm.requiredFiles);
                 string diag = Path.Combine(MainForm.m_strLocalFolderPath, "DIAG.BIN");
                 byte[] bytes = File.ReadAllBytes(diag);
                 bytes[4] = (byte)'B';
@@ -111,7 +98,7 @@ namespace UpdateTool.Tests
                 Thread.Sleep(500);
                 Assert.Empty(Frames("8003"));
 
-                LocalFiles("V1.1", MainForm.requiredFiles);
+                Server.LocalFiles("V1.1", MainForm.requiredFiles);
                 FirmwareUpdate(main, "text_flash_bug");
                 Assert.Equal(File.ReadAllBytes(Server.File("YH", "V1.1", "DIAG.BIN")).Skip(5), File.ReadAllBytes(Path.Combine(Store, "mcu.bin")));
                 Assert.Empty(Frames("6009"));

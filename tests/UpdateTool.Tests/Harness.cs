@@ -202,6 +202,20 @@ namespace UpdateTool.Tests
             }
         }
 
+        /// <summary>Leaves in the local folder the firmware pair of a server version, or nothing.</summary>
+        public static void LocalFiles(string version, params string[] files)
+        {
+            if (Directory.Exists(MainForm.m_strLocalFolderPath))
+            {
+                Directory.Delete(MainForm.m_strLocalFolderPath, true);
+            }
+            Directory.CreateDirectory(MainForm.m_strLocalFolderPath);
+            foreach (string file in files)
+            {
+                System.IO.File.Copy(File("YH", version, file), Path.Combine(MainForm.m_strLocalFolderPath, file));
+            }
+        }
+
         public static string File(params string[] path) => Path.Combine(new[] { Root, "uploads" }.Concat(path).ToArray());
     }
 }

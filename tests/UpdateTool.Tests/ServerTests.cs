@@ -11,20 +11,6 @@ namespace UpdateTool.Tests
     {
         const string OtherDevice = "YH-CT200-STM32F103RCT6-M8-320240P-EN-1.0-1.0-241115";
 
-        /// <summary>Leaves in the local folder the firmware pair of a server version, or nothing.</summary>
-        static void LocalFiles(string version, params string[] files)
-        {
-            if (Directory.Exists(MainForm.m_strLocalFolderPath))
-            {
-                Directory.Delete(MainForm.m_strLocalFolderPath, true);
-            }
-            Directory.CreateDirectory(MainForm.m_strLocalFolderPath);
-            foreach (string file in files)
-            {
-                File.Copy(Server.File("YH", version, file), Path.Combine(MainForm.m_strLocalFolderPath, file));
-            }
-        }
-
         static string CheckUpdate(MainForm main)
         {
             Ui.Run(() =>
@@ -55,14 +41,14 @@ namespace UpdateTool.Tests
             {
                 var main = Ui.ConnectAndLoad(device.Port);
 
-                LocalFiles("V1.0");
+                Server.LocalFiles("V1.0");
                 Assert.Equal(Ui.Text("text_file_miss_please_download"), CheckUpdate(main));
 
-                LocalFiles("V1.0", "DIAG.BIN", "FLASH.BIN");
+                Server.LocalFiles("V1.0", "DIAG.BIN", "FLASH.BIN");
                 Assert.Equal(MainForm.GetTextFromResxExt("text_find_new_soft_ver", "V1.1"), CheckUpdate(main));
                 Assert.Equal(CheckOptions.LocalVerNeedUpdate, MainForm.m_emCheck);
 
-                LocalFiles("V1.1", "DIAG.BIN", "FLASH.BIN");
+                Server.LocalFiles("V1.1", "DIAG.BIN", "FLASH.BIN");
                 Assert.Equal(Ui.Text("text_not_need_update"), CheckUpdate(main));
                 Assert.False(Ui.Run(() => main.MessageFormInstance.btnYES.IsEnable() || main.MessageFormInstance.btnNO.IsEnable()));
 
@@ -76,7 +62,7 @@ namespace UpdateTool.Tests
             using (var device = new Device(OtherDevice))
             {
                 var main = Ui.ConnectAndLoad(device.Port);
-                LocalFiles("V1.1", "DIAG.BIN", "FLASH.BIN");
+                Server.LocalFiles("V1.1", "DIAG.BIN", "FLASH.BIN");
                 Assert.Equal(Ui.Text("text_local_file_err_download"), CheckUpdate(main));
             }
         }
@@ -88,7 +74,7 @@ namespace UpdateTool.Tests
             using (var device = new Device())
             {
                 var main = Ui.ConnectAndLoad(device.Port);
-                LocalFiles("V1.0", "DIAG.BIN", "FLASH.BIN");
+                Server.LocalFiles("V1.0", "DIAG.BIN", "FLASH.BIN");
                 CheckUpdate(main);
                 DownloadWithYes(main);
 
@@ -106,7 +92,7 @@ namespace UpdateTool.Tests
             using (var device = new Device(Device.CT600HW1Identity))
             {
                 var main = Ui.ConnectAndLoad(device.Port);
-                LocalFiles("V1.1");
+                Server.LocalFiles("V1.1");
                 Assert.Equal(Ui.Text("text_file_miss_please_download"), CheckUpdate(main));
                 DownloadWithYes(main);
 
