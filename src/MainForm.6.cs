@@ -19,6 +19,7 @@ namespace UpdateTool
                     process.Kill();
                     // Wait for the process to exit
                     process.WaitForExit(5000);
+                    process.Dispose();
                 }
                 
                 Console.WriteLine("进程 " + processNameToKill + " 已被终止。");

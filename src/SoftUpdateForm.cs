@@ -79,7 +79,16 @@ namespace UpdateTool
             else
             {
                 MainForm.bFoundSelfNewestVerWhenStartUp = false;
-                bFoundSelfNewestVer = await CheckSoftVersion();
+                try
+                {
+                    bFoundSelfNewestVer = await CheckSoftVersion();
+                }
+                catch (HttpRequestException)
+                {
+                    labelTip.Text = MainForm.GetTextFromResx("text_connect_server_fail");
+                    btnCheck.SetEnable(true);
+                    return;
+                }
             }
 
 
@@ -269,7 +278,16 @@ namespace UpdateTool
             this.Refresh();
 
 
-            bFoundSelfNewestVer = await CheckSoftVersion();
+            try
+            {
+                bFoundSelfNewestVer = await CheckSoftVersion();
+            }
+            catch (HttpRequestException)
+            {
+                labelTip.Text = MainForm.GetTextFromResx("text_connect_server_fail");
+                btnCheck.SetEnable(true);
+                return;
+            }
 
             labelSoftName.Location = new System.Drawing.Point(39, 76);
             labelSoftVer.Location = new System.Drawing.Point(39, 102);
@@ -310,6 +328,10 @@ namespace UpdateTool
                 catch (Exception ex)
                 {
                     // 捕获并处理异常
+                }
+                finally
+                {
+                    process.Dispose();
                 }
             }
         }
@@ -450,6 +472,12 @@ namespace UpdateTool
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error: " + ex.Message);
+
+                // the update did not start: let the user try again, on the port closed above
+                labelTip.Text = MainForm.GetTextFromResx("text_download_fail");
+                btnCheck.SetEnable(true);
+                btnUpdate.SetEnable(true);
+                MainForm.OpenSerialPort();
             }
         }
 

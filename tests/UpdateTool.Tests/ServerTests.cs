@@ -158,6 +158,10 @@ namespace UpdateTool.Tests
                 Ui.WaitFor(() => tip.Text == Ui.Text("text_not_need_update"), "no newer version");
                 Assert.False(Ui.Run(() => Ui.Field<MyButton>(form, "btnUpdate").IsEnable()));
 
+                Server.Stop();
+                Ui.Run(() => Ui.Field<MyButton>(form, "btnCheck").PerformClick());
+                Ui.WaitFor(() => tip.Text == Ui.Text("text_connect_server_fail") && Ui.Field<MyButton>(form, "btnCheck").IsEnable(), "the server failure");
+
                 Server.Start(toolVersion: "V2.5");
                 Ui.Run(() => Ui.Field<MyButton>(form, "btnCheck").PerformClick());
                 Ui.WaitFor(() => tip.Text == MainForm.GetTextFromResxExt("text_find_new_soft_ver", "V2.5"), "the newer version");
