@@ -219,7 +219,7 @@ namespace UpdateTool {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pobieranie zakończone.
+        ///   Looks up a localized string similar to Pobieranie zakończone niepowodzeniem.
         /// </summary>
         internal static string text_download_fail {
             get {
@@ -228,7 +228,7 @@ namespace UpdateTool {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Pobieranie zakończone niepowodzeniem.
+        ///   Looks up a localized string similar to Pobieranie zakończone.
         /// </summary>
         internal static string text_download_success {
             get {

@@ -64,7 +64,10 @@ namespace UpdateTool
             Rectangle rect = this.ClientRectangle;
 
             // Set background color
-            g.FillRectangle(new SolidBrush(BackColor), rect);
+            using (SolidBrush backBrush = new SolidBrush(BackColor))
+            {
+                g.FillRectangle(backBrush, rect);
+            }
 
             // Set text color
             Color textColor = ForeColor;
@@ -92,14 +95,16 @@ namespace UpdateTool
             }
 
             // Set text format
-            StringFormat sf = new StringFormat
+            using (StringFormat sf = new StringFormat
             {
                 Alignment = StringAlignment.Center,
                 LineAlignment = StringAlignment.Center
-            };
-
-            // Draw text
-            g.DrawString(this.Text, this.Font, new SolidBrush(textColor), rect, sf);
+            })
+            using (SolidBrush textBrush = new SolidBrush(textColor))
+            {
+                // Draw text
+                g.DrawString(this.Text, this.Font, textBrush, rect, sf);
+            }
         }
     }
 }

@@ -109,7 +109,7 @@ namespace UpdateTool
                 Color borderColor = Color.Black; // Border color
 
                 int progress = (Value - Minimum) * 100 / (Maximum - Minimum); // percentage
-                int filledSegments = progress / (Maximum / totalSegments);
+                int filledSegments = progress * totalSegments / 100; // share of the segments
 
                 // Draw segments using DrawRoundedRect
                 for (int i = 0; i < totalSegments; i++)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using UpdateTool.Properties;
 using Xunit;
@@ -29,6 +30,12 @@ namespace UpdateTool.Tests
                 Assert.Equal(Path.Combine(AppContext.BaseDirectory, "CT200"), MainForm.m_strLocalFolderPath);
                 Assert.Equal(device.Port, Settings.Default.LastSelectCOM);
             }
+        }
+
+        [Fact]
+        public void TheProgramStartsOnASingleThreadedApartment()
+        {
+            Assert.NotNull(typeof(MainForm).Assembly.EntryPoint.GetCustomAttribute(typeof(STAThreadAttribute)));
         }
 
         [Fact]
