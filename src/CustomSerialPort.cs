@@ -120,10 +120,12 @@ namespace UpdateTool
             catch (TimeoutException ex)
             {
                 Console.WriteLine("write timed out: " + ex.Message);
+                return false;
             }
             catch (Exception ex)
             {
                 Console.WriteLine(" sendcmd Exception: " + ex.Message);
+                return false;
             }
 
             return true;
@@ -283,7 +285,11 @@ namespace UpdateTool
                 Console.WriteLine("write Exception: " + ex.Message);
             }
 
-            RecvFrame(returnBuf);
+            // no valid reply frame: no status byte either
+            if (RecvFrame(returnBuf) < 3)
+            {
+                return 0xff;
+            }
 
             return returnBuf[2];
         }

@@ -68,8 +68,8 @@ namespace UpdateTool
                 return;
             }
 
-            double tLocalV = Double.Parse(m_strLocalDiagFileVer.Substring(1, m_strLocalDiagFileVer.Length - 1));
-            double tRemoteV = Double.Parse(m_strRemoteNewestVer.Substring(1, m_strRemoteNewestVer.Length - 1));
+            double tLocalV = Double.Parse(m_strLocalDiagFileVer.Substring(1, m_strLocalDiagFileVer.Length - 1), System.Globalization.CultureInfo.InvariantCulture);
+            double tRemoteV = Double.Parse(m_strRemoteNewestVer.Substring(1, m_strRemoteNewestVer.Length - 1), System.Globalization.CultureInfo.InvariantCulture);
 
             if (tRemoteV > tLocalV)
             {

@@ -171,6 +171,11 @@ namespace UpdateTool
 
                     tReader.BaseStream.Seek(0x6649, System.IO.SeekOrigin.Begin);
                     pTxBuf = tReader.ReadBytes(164);
+                    if (pTxBuf.Length < 164)
+                    {
+                        m_emCheck = CheckOptions.LocalFileErrNeedUpdate;
+                        return;
+                    }
 
                     DiagProgramEncrypt(pTxBuf, 164, 0);
                     string str = Encoding.UTF8.GetString(pTxBuf, 36, 128);

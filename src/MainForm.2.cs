@@ -327,7 +327,7 @@ namespace UpdateTool
                                                 }
                                                 else
                                                 {
-                                                    if (Environment.TickCount - flg11 > 500)
+                                                    if ((uint)(Environment.TickCount - flg11) > 500)
                                                     {
                                                         if (iLoadingValue < 90)
                                                         {
@@ -383,7 +383,7 @@ namespace UpdateTool
 
             string tUrlPath;
 
-            tSPIFlashFrameOneLen = 4096;
+            tSPIFlashFrameOneLen = GetSPIFlashOneFrameLen(m_str_device_type);
 
             if (IsCT600HW1_0())
             {
@@ -426,7 +426,7 @@ namespace UpdateTool
                         uint flg = (uint)Environment.TickCount;
                         do
                         {
-                            if (Environment.TickCount - flg >= 500)
+                            if ((uint)(Environment.TickCount - flg) >= 500)
                             {
                                 flg = (uint)Environment.TickCount;
                                 if (tmp < 90)
@@ -436,7 +436,7 @@ namespace UpdateTool
                                 UpdateProgressBar(tmp);
                             }
 
-                            if (Environment.TickCount - temp > 50 * 1000)
+                            if ((uint)(Environment.TickCount - temp) > 50 * 1000)
                             {
                                 UpdateLabelResult("text_flash_eraseall_fail");
                                 this.Invoke(new Action(EnableAllControls));
@@ -524,7 +524,7 @@ namespace UpdateTool
                                             }
                                             else
                                             {
-                                                if (Environment.TickCount - temp > 500)
+                                                if ((uint)(Environment.TickCount - temp) > 500)
                                                 {
                                                     if (tmp < 90)
                                                     {
@@ -760,7 +760,7 @@ namespace UpdateTool
                     return;
                 }
 
-                if (Environment.TickCount - flg11 > 500)
+                if ((uint)(Environment.TickCount - flg11) > 500)
                 {
                     if (iLoadingValue < 96)
                     {
@@ -782,6 +782,8 @@ namespace UpdateTool
             else
             {
                 UpdateLabelResult("text_mcu_check_fail");
+                this.Invoke(new Action(EnableAllControls));
+                return;
             }
 
             tSPIFlashFrameLen = GetSPIFlashOneFrameLen(m_str_device_type);
@@ -823,7 +825,7 @@ namespace UpdateTool
             flg = (uint)Environment.TickCount;
             do
             {
-                if (Environment.TickCount - flg >= 500)
+                if ((uint)(Environment.TickCount - flg) >= 500)
                 {
                     flg = (uint)Environment.TickCount;
                     if (tmp < 96)
@@ -832,7 +834,7 @@ namespace UpdateTool
                     }
                     UpdateProgressBar(tmp);
                 }
-                if (Environment.TickCount - temp > 50 * 1000)
+                if ((uint)(Environment.TickCount - temp) > 50 * 1000)
                 {
                     UpdateLabelResult("text_flash_eraseall_fail");
                     this.Invoke(new Action(EnableAllControls));
@@ -918,7 +920,7 @@ namespace UpdateTool
                                 return;
                             }
 
-                            if (Environment.TickCount - flg > 500)
+                            if ((uint)(Environment.TickCount - flg) > 500)
                             {
                                 flg = (uint)Environment.TickCount;
                                 if (iLoadingValue < 96)
@@ -1160,15 +1162,15 @@ namespace UpdateTool
 
                 // 将解密后的字节数组转为图像
                 using (MemoryStream ms = new MemoryStream(encryptedData))
+                using (Bitmap decryptedImage = new Bitmap(ms))
                 {
-                    Bitmap decryptedImage = new Bitmap(ms);
-                    // 显示解密后的图像到 pictureBoxProduct
-                    pictureBoxProduct.Image = decryptedImage;
+                    // 显示解密后的图像到 pictureBoxProduct (a copy: the bitmap needs its stream while it lives)
+                    pictureBoxProduct.Image = new Bitmap(decryptedImage);
                 }
             }
             catch (Exception)
             {
-                return true;
+                return false;
             }
 
             return true;
@@ -1415,7 +1417,7 @@ namespace UpdateTool
                     return false;
                 }
                 m_strRemoteNewestVer = m_strRemoteNewestVer.Trim();
-                m_strRemoteNewestVer = "V" + tMaxVer.ToString("0.0");
+                m_strRemoteNewestVer = m_RemoteVerFolderNames.Find(name => float.Parse(name.Substring(1), CultureInfo.InvariantCulture) == tMaxVer);
                 return true;
             }
         }
@@ -1444,7 +1446,7 @@ namespace UpdateTool
             {
                 if (version.StartsWith("V") || version.StartsWith("v"))
                 {
-                    if (float.TryParse(version.Substring(1), out float versionNumber))
+                    if (float.TryParse(version.Substring(1), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float versionNumber))
                     {
                         if (versionNumber > maxVersionNumber)
                         {

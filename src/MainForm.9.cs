@@ -21,7 +21,7 @@ namespace UpdateTool
             }
             else
             {
-                return commMCUThread.ThreadState == System.Threading.ThreadState.Running;
+                return commMCUThread.IsAlive;
             }
         }
 

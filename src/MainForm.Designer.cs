@@ -591,7 +591,7 @@ namespace UpdateTool
             }
 
             MainForm.m_strRemoteNewestVer = MainForm.m_strRemoteNewestVer.Trim();
-            MainForm.m_strRemoteNewestVer = "V" + maxVersion.ToString("0.0");
+            MainForm.m_strRemoteNewestVer = MainForm.m_RemoteVerFolderNames.Find(name => float.Parse(name.Substring(1), System.Globalization.CultureInfo.InvariantCulture) == maxVersion);
 
             return true;
         }
@@ -670,6 +670,13 @@ namespace UpdateTool
             catch (Exception ex)
             {
                 Console.WriteLine("下载文件时发生异常: " + ex.Message);
+                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_download_fail");
+                btnYES.SetEnable(true);
+                btnNO.SetEnable(true);
+            }
+            finally
+            {
+                webClient.Dispose();
             }
         }
 

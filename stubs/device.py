@@ -8,6 +8,8 @@ lists it) and answers CustomSerialPort's frames on the master side:
 A frame whose XOR is wrong gets no answer. The MCU and SPI flash images it is sent are kept
 and summed from what was stored; with --store DIR they are also written to DIR/mcu.bin and
 DIR/flash.bin, and each frame's command, address and data length to DIR/frames.log.
+--mute and --bad-mcu-byte make it a faulty device: one that leaves commands unanswered, one
+whose MCU keeps a byte wrong (so its sum no longer matches the image it was sent).
 """
 import argparse
 import os
@@ -21,6 +23,8 @@ parser.add_argument("--identity", default="YH-CT200-GD32F303RCT6-M8-320240P-EN-1
                     help="brand-type-mcu-spiflash-lcd-lang-hw-sw-yymmdd")
 parser.add_argument("--flash-size", type=int, default=8 * 1024 * 1024)
 parser.add_argument("--store")
+parser.add_argument("--mute", nargs="+", default=[], help="commands (hex) left unanswered, as by a device that stopped answering")
+parser.add_argument("--bad-mcu-byte", type=int, help="MCU address stored with its lowest bit flipped (a failing cell)")
 args = parser.parse_args()
 
 # The identity as the device sends it: padded with '-' and '&' to over 48 characters.
@@ -42,6 +46,8 @@ def store(name, address, data):
     if len(image) < address + len(data):
         image.extend(bytes(address + len(data) - len(image)))
     image[address:address + len(data)] = data
+    if name == "mcu" and args.bad_mcu_byte is not None and address <= args.bad_mcu_byte < address + len(data):
+        image[args.bad_mcu_byte] ^= 1
     if args.store:
         with open(os.path.join(args.store, name + ".bin"), "wb") as f:
             f.write(image)
@@ -110,7 +116,7 @@ def main():
             buf = buf[5 + length + 1:]
             cmd = (frame[5] << 8) | frame[6]
             body = answer(cmd, frame[7:])
-            if body is None:
+            if body is None or "%04X" % cmd in args.mute:
                 continue
             payload = bytes([cmd >> 8, cmd & 0xFF]) + body
             reply = b"\xaa\x55" + bytes([frame[2], len(payload) >> 8, len(payload) & 0xFF]) + payload

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -52,9 +53,20 @@ namespace UpdateTool.Tests
             {
                 var main = Ui.ConnectAndLoad(device.Port);
                 Server.LocalFiles("V1.1", MainForm.requiredFiles);
-                FirmwareUpdate(main, "text_update_success");
+
+                // a double click: the second click comes while the update thread waits on the window
+                var clicks = Task.Run(() => Ui.Run(() =>
+                {
+                    Ui.Field<MyButton>(main, "btnFirmwareUpdate").PerformClick();
+                    Thread.Sleep(300);
+                    Ui.Field<MyButton>(main, "btnFirmwareUpdate").PerformClick();
+                }));
+                Assert.True(clicks.Wait(10000), "the window hangs on the second click");
+                Ui.WaitFor(() => Ui.Field<Label>(main, "labelResult").Text == Ui.Text("text_update_success"), "the update", 120000);
+                MainForm.MyComponentExit();
 
                 AssertProgrammed(MainForm.requiredFiles);
+                Assert.Single(Frames("8003"));
                 Assert.Equal(100, Ui.Run(() => Ui.Field<MyProgressBar>(main, "myProgressBar").Value));
                 Assert.All(Frames("8004").Reverse().Skip(1), frame => Assert.Equal(512, frame.Item2));
             }
@@ -77,7 +89,7 @@ namespace UpdateTool.Tests
         }
 
         [Fact]
-        public void FirmwareUpdateStopsOnBadFilesAndASmallFlash()
+        public void FirmwareUpdateStopsOnBadFilesAndDeviceFaults()
         {
             Server.Start();
             using (var device = StoringDevice(extra: "--flash-size 16384"))
@@ -101,6 +113,25 @@ namespace UpdateTool.Tests
                 Server.LocalFiles("V1.1", MainForm.requiredFiles);
                 FirmwareUpdate(main, "text_flash_bug");
                 Assert.Equal(File.ReadAllBytes(Server.File("YH", "V1.1", "DIAG.BIN")).Skip(5), File.ReadAllBytes(Path.Combine(Store, "mcu.bin")));
+                Assert.Empty(Frames("6009"));
+            }
+
+            // a device that stops answering: the first unanswered frame fails the update
+            using (var device = StoringDevice(extra: "--mute 8004"))
+            {
+                var main = Ui.ConnectAndLoad(device.Port);
+                Server.LocalFiles("V1.1", MainForm.requiredFiles);
+                FirmwareUpdate(main, "text_mcu_program_fail");
+                Assert.Single(Frames("8004"));
+            }
+
+            // an MCU that keeps a byte wrong: its verification fails and the update ends there
+            using (var device = StoringDevice(extra: "--bad-mcu-byte 100"))
+            {
+                var main = Ui.ConnectAndLoad(device.Port);
+                Server.LocalFiles("V1.1", MainForm.requiredFiles);
+                FirmwareUpdate(main, "text_mcu_check_fail");
+                Assert.Equal(Ui.Text("text_mcu_check_fail"), Ui.Run(() => Ui.Field<Label>(main, "labelResult").Text));
                 Assert.Empty(Frames("6009"));
             }
         }

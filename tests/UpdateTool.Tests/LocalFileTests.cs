@@ -42,6 +42,7 @@ namespace UpdateTool.Tests
             Assert.Equal(CheckOptions.LocalFolderOrFilesMissed, Check(("DIAG.BIN", 4096, "YAWOA")));
             Assert.Equal(CheckOptions.LocalFileErrNeedUpdate, Check(("DIAG.BIN", 4096, "YAWOA"), ("FLASH.BIN", 1000, "YAWOA")));
             Assert.Equal(CheckOptions.LocalFileErrNeedUpdate, Check(("DIAG.BIN", 4096, "YAWOA"), ("FLASH.BIN", 4096, "YAWOB")));
+            Assert.Equal(CheckOptions.LocalFileErrNeedUpdate, Check(("DIAG.BIN", 4096, "YAWOA"), ("FLASH.BIN", 4096, "YAWOA")));
         }
 
         [Fact]

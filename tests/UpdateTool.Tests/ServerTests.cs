@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -75,13 +77,33 @@ namespace UpdateTool.Tests
             {
                 var main = Ui.ConnectAndLoad(device.Port);
                 Server.LocalFiles("V1.0", "DIAG.BIN", "FLASH.BIN");
-                CheckUpdate(main);
-                DownloadWithYes(main);
+                // on a system whose decimal separator is a comma
+                var culture = Ui.Run(() => Thread.CurrentThread.CurrentCulture);
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+                Ui.Run(() => Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture);
+                try
+                {
+                    Assert.Equal(MainForm.GetTextFromResxExt("text_find_new_soft_ver", "V1.1"), CheckUpdate(main));
+                    DownloadWithYes(main);
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                    Ui.Run(() => Thread.CurrentThread.CurrentCulture = culture);
+                }
 
                 foreach (string file in MainForm.requiredFiles)
                 {
                     Assert.Equal(File.ReadAllBytes(Server.File("YH", "V1.1", file)), File.ReadAllBytes(Path.Combine(MainForm.m_strLocalFolderPath, file)));
                 }
+
+                // the server lists V1.1's FLASH.BIN under another name: the download fails, and Yes may try again
+                File.Move(Server.File("YH", "V1.1", "FLASH.BIN"), Server.File("YH", "V1.1", "FLASH.BIN.old"));
+                Server.LocalFiles("V1.0", "DIAG.BIN", "FLASH.BIN");
+                CheckUpdate(main);
+                Ui.Run(() => main.MessageFormInstance.btnYES.PerformClick());
+                Ui.WaitFor(() => main.MessageFormInstance.labelCheckUpdateResult.Text == Ui.Text("text_download_fail"), "the failed download");
+                Assert.True(Ui.Run(() => main.MessageFormInstance.btnYES.IsEnable()));
             }
         }
 
