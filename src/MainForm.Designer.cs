@@ -1,694 +1,8 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Reflection;
-using System.Resources;
-using System.Text;
-using System.Threading.Tasks;
-using System.Windows.Forms;
-using HtmlAgilityPack;
-
 namespace UpdateTool
 {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class LangResVI
-    {
-        private static global::System.Resources.ResourceManager resourceMan;
-        private static global::System.Globalization.CultureInfo resourceCulture;
-        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-        internal LangResVI()
-        {
-        }
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Resources.ResourceManager ResourceManager
-        {
-            get
-            {
-                if (object.ReferenceEquals(resourceMan, null))
-                {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("UpdateTool.LangResVI", typeof(LangResVI).Assembly);
-                    resourceMan = temp;
-                }
-                return resourceMan;
-            }
-        }
-        /// <summary>
-        ///   Overrides the current thread's CurrentUICulture property for all
-        ///   resource lookups using this strongly typed resource class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        internal static global::System.Globalization.CultureInfo Culture
-        {
-            get
-            {
-                return resourceCulture;
-            }
-            set
-            {
-                resourceCulture = value;
-            }
-        }
-
-        internal static string text_about {
-            get {
-                return ResourceManager.GetString("text_about", resourceCulture);
-            }
-        }
-        internal static string text_brand {
-            get {
-                return ResourceManager.GetString("text_brand", resourceCulture);
-            }
-        }
-        internal static string text_btn_browse {
-            get {
-                return ResourceManager.GetString("text_btn_browse", resourceCulture);
-            }
-        }
-        internal static string text_btn_check {
-            get {
-                return ResourceManager.GetString("text_btn_check", resourceCulture);
-            }
-        }
-        internal static string text_btn_connect {
-            get {
-                return ResourceManager.GetString("text_btn_connect", resourceCulture);
-            }
-        }
-        internal static string text_btn_download {
-            get {
-                return ResourceManager.GetString("text_btn_download", resourceCulture);
-            }
-        }
-        internal static string text_btn_refresh_sscom {
-            get {
-                return ResourceManager.GetString("text_btn_refresh_sscom", resourceCulture);
-            }
-        }
-        internal static string text_btn_update {
-            get {
-                return ResourceManager.GetString("text_btn_update", resourceCulture);
-            }
-        }
-        internal static string text_check_update {
-            get {
-                return ResourceManager.GetString("text_check_update", resourceCulture);
-            }
-        }
-        internal static string text_check_ver {
-            get {
-                return ResourceManager.GetString("text_check_ver", resourceCulture);
-            }
-        }
-        internal static string text_comm_fail {
-            get {
-                return ResourceManager.GetString("text_comm_fail", resourceCulture);
-            }
-        }
-        internal static string text_communicating {
-            get {
-                return ResourceManager.GetString("text_communicating", resourceCulture);
-            }
-        }
-        internal static string text_connect_device_fail {
-            get {
-                return ResourceManager.GetString("text_connect_device_fail", resourceCulture);
-            }
-        }
-        internal static string text_connect_server_fail {
-            get {
-                return ResourceManager.GetString("text_connect_server_fail", resourceCulture);
-            }
-        }
-        internal static string text_connect_server_success {
-            get {
-                return ResourceManager.GetString("text_connect_server_success", resourceCulture);
-            }
-        }
-        internal static string text_connecting {
-            get {
-                return ResourceManager.GetString("text_connecting", resourceCulture);
-            }
-        }
-        internal static string text_device_info_err {
-            get {
-                return ResourceManager.GetString("text_device_info_err", resourceCulture);
-            }
-        }
-        internal static string text_device_select_err {
-            get {
-                return ResourceManager.GetString("text_device_select_err", resourceCulture);
-            }
-        }
-        internal static string text_device_type {
-            get {
-                return ResourceManager.GetString("text_device_type", resourceCulture);
-            }
-        }
-        internal static string text_download_fail {
-            get {
-                return ResourceManager.GetString("text_download_fail", resourceCulture);
-            }
-        }
-        internal static string text_download_success {
-            get {
-                return ResourceManager.GetString("text_download_success", resourceCulture);
-            }
-        }
-        internal static string text_downloading {
-            get {
-                return ResourceManager.GetString("text_downloading", resourceCulture);
-            }
-        }
-        internal static string text_file_miss_please_download {
-            get {
-                return ResourceManager.GetString("text_file_miss_please_download", resourceCulture);
-            }
-        }
-        internal static string text_find_new_soft_ver {
-            get {
-                return ResourceManager.GetString("text_find_new_soft_ver", resourceCulture);
-            }
-        }
-        internal static string text_firmware {
-            get {
-                return ResourceManager.GetString("text_firmware", resourceCulture);
-            }
-        }
-        internal static string text_firmware_update {
-            get {
-                return ResourceManager.GetString("text_firmware_update", resourceCulture);
-            }
-        }
-        internal static string text_flash_bug {
-            get {
-                return ResourceManager.GetString("text_flash_bug", resourceCulture);
-            }
-        }
-        internal static string text_flash_check {
-            get {
-                return ResourceManager.GetString("text_flash_check", resourceCulture);
-            }
-        }
-        internal static string text_flash_check_fail {
-            get {
-                return ResourceManager.GetString("text_flash_check_fail", resourceCulture);
-            }
-        }
-        internal static string text_flash_check_success {
-            get {
-                return ResourceManager.GetString("text_flash_check_success", resourceCulture);
-            }
-        }
-        internal static string text_flash_check_timeout {
-            get {
-                return ResourceManager.GetString("text_flash_check_timeout", resourceCulture);
-            }
-        }
-        internal static string text_flash_eraseall {
-            get {
-                return ResourceManager.GetString("text_flash_eraseall", resourceCulture);
-            }
-        }
-        internal static string text_flash_eraseall_fail {
-            get {
-                return ResourceManager.GetString("text_flash_eraseall_fail", resourceCulture);
-            }
-        }
-        internal static string text_flash_eraseall_ok {
-            get {
-                return ResourceManager.GetString("text_flash_eraseall_ok", resourceCulture);
-            }
-        }
-        internal static string text_flash_file_is_err {
-            get {
-                return ResourceManager.GetString("text_flash_file_is_err", resourceCulture);
-            }
-        }
-        internal static string text_flash_file_is_not_exist {
-            get {
-                return ResourceManager.GetString("text_flash_file_is_not_exist", resourceCulture);
-            }
-        }
-        internal static string text_flash_program {
-            get {
-                return ResourceManager.GetString("text_flash_program", resourceCulture);
-            }
-        }
-        internal static string text_flash_program_fail {
-            get {
-                return ResourceManager.GetString("text_flash_program_fail", resourceCulture);
-            }
-        }
-        internal static string text_flash_program_success {
-            get {
-                return ResourceManager.GetString("text_flash_program_success", resourceCulture);
-            }
-        }
-        internal static string text_flash_size_err {
-            get {
-                return ResourceManager.GetString("text_flash_size_err", resourceCulture);
-            }
-        }
-        internal static string text_found_new_ver {
-            get {
-                return ResourceManager.GetString("text_found_new_ver", resourceCulture);
-            }
-        }
-        internal static string text_label_flash {
-            get {
-                return ResourceManager.GetString("text_label_flash", resourceCulture);
-            }
-        }
-        internal static string text_label_mcu {
-            get {
-                return ResourceManager.GetString("text_label_mcu", resourceCulture);
-            }
-        }
-        internal static string text_local_file_err_download {
-            get {
-                return ResourceManager.GetString("text_local_file_err_download", resourceCulture);
-            }
-        }
-        internal static string text_mcu_check {
-            get {
-                return ResourceManager.GetString("text_mcu_check", resourceCulture);
-            }
-        }
-        internal static string text_mcu_check_fail {
-            get {
-                return ResourceManager.GetString("text_mcu_check_fail", resourceCulture);
-            }
-        }
-        internal static string text_mcu_check_success {
-            get {
-                return ResourceManager.GetString("text_mcu_check_success", resourceCulture);
-            }
-        }
-        internal static string text_mcu_check_timeout {
-            get {
-                return ResourceManager.GetString("text_mcu_check_timeout", resourceCulture);
-            }
-        }
-        internal static string text_mcu_file_is_err {
-            get {
-                return ResourceManager.GetString("text_mcu_file_is_err", resourceCulture);
-            }
-        }
-        internal static string text_mcu_file_is_not_exist {
-            get {
-                return ResourceManager.GetString("text_mcu_file_is_not_exist", resourceCulture);
-            }
-        }
-        internal static string text_mcu_file_select_err {
-            get {
-                return ResourceManager.GetString("text_mcu_file_select_err", resourceCulture);
-            }
-        }
-        internal static string text_mcu_file_size_err {
-            get {
-                return ResourceManager.GetString("text_mcu_file_size_err", resourceCulture);
-            }
-        }
-        internal static string text_mcu_jump_fail {
-            get {
-                return ResourceManager.GetString("text_mcu_jump_fail", resourceCulture);
-            }
-        }
-        internal static string text_mcu_program_fail {
-            get {
-                return ResourceManager.GetString("text_mcu_program_fail", resourceCulture);
-            }
-        }
-        internal static string text_mcu_program_success {
-            get {
-                return ResourceManager.GetString("text_mcu_program_success", resourceCulture);
-            }
-        }
-        internal static string text_mcu_programing {
-            get {
-                return ResourceManager.GetString("text_mcu_programing", resourceCulture);
-            }
-        }
-        internal static string text_MCUID {
-            get {
-                return ResourceManager.GetString("text_MCUID", resourceCulture);
-            }
-        }
-        internal static string text_menuStripLang {
-            get {
-                return ResourceManager.GetString("text_menuStripLang", resourceCulture);
-            }
-        }
-        internal static string text_no {
-            get {
-                return ResourceManager.GetString("text_no", resourceCulture);
-            }
-        }
-        internal static string text_non_sale_device {
-            get {
-                return ResourceManager.GetString("text_non_sale_device", resourceCulture);
-            }
-        }
-        internal static string text_not_need_update {
-            get {
-                return ResourceManager.GetString("text_not_need_update", resourceCulture);
-            }
-        }
-        internal static string text_please_download {
-            get {
-                return ResourceManager.GetString("text_please_download", resourceCulture);
-            }
-        }
-        internal static string text_release_date {
-            get {
-                return ResourceManager.GetString("text_release_date", resourceCulture);
-            }
-        }
-        internal static string text_remote_file_err {
-            get {
-                return ResourceManager.GetString("text_remote_file_err", resourceCulture);
-            }
-        }
-        internal static string text_select_correct_port {
-            get {
-                return ResourceManager.GetString("text_select_correct_port", resourceCulture);
-            }
-        }
-        internal static string text_server_connecting {
-            get {
-                return ResourceManager.GetString("text_server_connecting", resourceCulture);
-            }
-        }
-        internal static string text_soft_cur_ver {
-            get {
-                return ResourceManager.GetString("text_soft_cur_ver", resourceCulture);
-            }
-        }
-        internal static string text_soft_error {
-            get {
-                return ResourceManager.GetString("text_soft_error", resourceCulture);
-            }
-        }
-        internal static string text_soft_name {
-            get {
-                return ResourceManager.GetString("text_soft_name", resourceCulture);
-            }
-        }
-        internal static string text_sscom_not_found {
-            get {
-                return ResourceManager.GetString("text_sscom_not_found", resourceCulture);
-            }
-        }
-        internal static string text_sscom_open_fail {
-            get {
-                return ResourceManager.GetString("text_sscom_open_fail", resourceCulture);
-            }
-        }
-        internal static string text_sscom_open_success {
-            get {
-                return ResourceManager.GetString("text_sscom_open_success", resourceCulture);
-            }
-        }
-        internal static string text_sscom_opening {
-            get {
-                return ResourceManager.GetString("text_sscom_opening", resourceCulture);
-            }
-        }
-        internal static string text_sscom_title {
-            get {
-                return ResourceManager.GetString("text_sscom_title", resourceCulture);
-            }
-        }
-        internal static string text_tool_name {
-            get {
-                return ResourceManager.GetString("text_tool_name", resourceCulture);
-            }
-        }
-        internal static string text_update_success {
-            get {
-                return ResourceManager.GetString("text_update_success", resourceCulture);
-            }
-        }
-        internal static string text_updating {
-            get {
-                return ResourceManager.GetString("text_updating", resourceCulture);
-            }
-        }
-        internal static string text_use_administrator {
-            get {
-                return ResourceManager.GetString("text_use_administrator", resourceCulture);
-            }
-        }
-        internal static string text_yes {
-            get {
-                return ResourceManager.GetString("text_yes", resourceCulture);
-            }
-        }
-    }
-
-    public class MessageForm : Form
+    partial class MainForm
     {
         private System.ComponentModel.IContainer components = null;
-
-        public Label labelCheckUpdateTitle;
-        public Label labelCheckUpdateResult;
-        public MyButton btnYES;
-        public MyButton btnNO;
-        public PictureBox pictureBoxExit;
-
-        public MessageForm()
-        {
-            InitializeComponent();
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-        }
-
-        private void pictureBoxExit_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        private void CheckUpdateForm_Load(object sender, EventArgs e)
-        {
-
-        }
-
-        public async Task<bool> MyWebRequest()
-        {
-            labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_server_connecting");
-
-            try
-            {
-                using (HttpClient client = new HttpClient())
-                {
-                    HttpResponseMessage response = await client.GetAsync(MainForm.m_strRemoteForderPath);
-
-                    if (response.IsSuccessStatusCode)
-                    {
-                        labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_connect_server_success");
-
-                        string htmlContent = await response.Content.ReadAsStringAsync();
-                        HtmlAgilityPack.HtmlDocument htmlDoc = new HtmlAgilityPack.HtmlDocument();
-                        htmlDoc.LoadHtml(htmlContent);
-
-                        HtmlNodeCollection folderNodes = htmlDoc.DocumentNode.SelectNodes("//a[@href]");
-
-                        if (folderNodes != null)
-                        {
-                            MainForm.m_RemoteVerFolderNames.Clear();
-
-                            foreach (HtmlNode node in folderNodes)
-                            {
-                                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_check_ver");
-
-                                string folderName = node.InnerText.Trim();
-                                folderName = folderName.TrimEnd('/');
-
-                                if (!string.IsNullOrEmpty(folderName))
-                                {
-                                    if (folderName != "..")
-                                    {
-                                        bool containsDiagBin = false;
-                                        bool containsMCUBin = false;
-
-                                        
-                                        if(MainForm.IsCT600HW1_0() == true)
-                                        {
-                                            containsDiagBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredH1Files[0]);
-                                            containsMCUBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredH1Files[1]);
-                                        }
-                                        else
-                                        {
-                                            containsDiagBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredFiles[0]);
-                                            containsMCUBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredFiles[1]);
-                                        }
-
-                                        //check file 
-                                        if ( containsDiagBin && containsMCUBin)
-                                        {
-                                            MainForm.m_RemoteVerFolderNames.Add(folderName);
-                                        }
-
-                                    }
-                                }
-                            }
-                        }
-                        else
-                        {
-                            labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_remote_file_err");
-                            return false;
-                        }
-                    }
-                    else
-                    {
-                        labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_connect_server_fail");
-                        return false;
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("发生异常: " + ex.Message);
-
-                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_connect_server_fail");
-
-                return false;
-            }
-
-            if (MainForm.m_RemoteVerFolderNames.Count == 0)
-            {
-                MainForm.m_strRemoteNewestVer = string.Empty;
-                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_remote_file_err");
-                return false;
-            }
-
-            if (MainForm.m_RemoteVerFolderNames.Count == 1)
-            {
-                MainForm.m_strRemoteNewestVer = MainForm.m_RemoteVerFolderNames[0];
-                MainForm.m_strRemoteNewestVer = MainForm.m_strRemoteNewestVer.Trim();
-                return true;
-            }
-
-            float maxVersion = MainForm.GetMaxVersion(MainForm.m_RemoteVerFolderNames);
-
-            if (Math.Abs(maxVersion) < 1e-6)
-            {
-                MainForm.m_strRemoteNewestVer = string.Empty;
-                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_remote_file_err");
-                return false;
-            }
-
-            MainForm.m_strRemoteNewestVer = MainForm.m_strRemoteNewestVer.Trim();
-            MainForm.m_strRemoteNewestVer = MainForm.m_RemoteVerFolderNames.Find(name => float.Parse(name.Substring(1), System.Globalization.CultureInfo.InvariantCulture) == maxVersion);
-
-            return true;
-        }
-
-        public async void btnYes_ClickAsync(object sender, EventArgs e)
-        {
-            if (btnYES.IsEnable() == false)
-            {
-                return;
-            }
-
-            if (MainForm.m_emCheck == CheckOptions.CheckOptionsNULL)
-            {
-                Close();
-                return;
-            }
-            else if (MainForm.m_emCheck == CheckOptions.LocalVerIsNewest)
-            {
-                Close();
-                return;
-            }
-
-            btnYES.SetEnable(false);
-            btnNO.SetEnable(false);
-
-            Refresh();
-
-            if (await MyWebRequest() == false)
-            {
-                return;
-            }
-
-            labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_downloading");
-
-            Refresh();
-
-            WebClient webClient = new WebClient();
-
-            List<string> FilesToDownload;
-
-            if(MainForm.IsCT600HW1_0() == true)
-            {
-                FilesToDownload = MainForm.requiredH1Files?.ToList() ?? new List<string>();
-            }
-            else
-            {
-                FilesToDownload = MainForm.requiredFiles?.ToList() ?? new List<string>();
-            }
-            
-            try
-            {
-                foreach (string file in FilesToDownload)
-                {
-                    string fileFromTo = MainForm.m_strRemoteForderPath + MainForm.m_strRemoteNewestVer + "/" + file;
-                    string outputPath = Path.Combine(MainForm.m_strLocalFolderPath, file);
-
-                    string subFolderPath = Path.GetDirectoryName(outputPath);
-                    if (!Directory.Exists(subFolderPath))
-                    {
-                        Directory.CreateDirectory(subFolderPath);
-                    }
-
-                    webClient.DownloadFile(fileFromTo, outputPath);
-
-                }
-
-                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_download_success");
-
-                MainForm.m_emCheck = CheckOptions.CheckOptionsNULL;
-
-                btnYES.SetEnable(false);
-                btnNO.SetEnable(false);
-
-                Refresh();
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("下载文件时发生异常: " + ex.Message);
-                labelCheckUpdateResult.Text = MainForm.GetTextFromResx("text_download_fail");
-                btnYES.SetEnable(true);
-                btnNO.SetEnable(true);
-            }
-            finally
-            {
-                webClient.Dispose();
-            }
-        }
-
-        private void btnNo_Click(object sender, EventArgs e)
-        {
-            if (btnNO.IsEnable() == false)
-            {
-                return;
-            }
-
-            Close();
-        }
 
         protected override void Dispose(bool disposing)
         {
@@ -701,95 +15,305 @@ namespace UpdateTool
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MessageForm));
-            this.labelCheckUpdateTitle = new System.Windows.Forms.Label();
-            this.labelCheckUpdateResult = new System.Windows.Forms.Label();
-            this.btnYES = new UpdateTool.MyButton();
-            this.btnNO = new UpdateTool.MyButton();
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            this.labelResult = new System.Windows.Forms.Label();
+            this.pictureBoxOption = new System.Windows.Forms.PictureBox();
             this.pictureBoxExit = new System.Windows.Forms.PictureBox();
+            this.pictureBoxMini = new System.Windows.Forms.PictureBox();
+            this.labelBrand = new System.Windows.Forms.Label();
+            this.labelType = new System.Windows.Forms.Label();
+            this.labelFirmwareVer = new System.Windows.Forms.Label();
+            this.labelMCUID = new System.Windows.Forms.Label();
+            this.labelReleaseDate = new System.Windows.Forms.Label();
+            this.labelExeNameVer = new System.Windows.Forms.Label();
+            this.labelBrandValue = new System.Windows.Forms.Label();
+            this.labelTypeValue = new System.Windows.Forms.Label();
+            this.labelFirmwareVerValue = new System.Windows.Forms.Label();
+            this.labelMCUIDValue = new System.Windows.Forms.Label();
+            this.labelReleaseDateValue = new System.Windows.Forms.Label();
+            this.pictureBoxProduct = new System.Windows.Forms.PictureBox();
+            this.btnCheckUpdate = new UpdateTool.MyButton();
+            this.btnFirmwareUpdate = new UpdateTool.MyButton();
+            this.pictureBoxWindowIcon = new System.Windows.Forms.PictureBox();
+            this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxOption)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxExit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMini)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxProduct)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxWindowIcon)).BeginInit();
             this.SuspendLayout();
             // 
-            // labelCheckUpdateTitle
+            // labelResult
             // 
-            this.labelCheckUpdateTitle.AutoSize = true;
-            this.labelCheckUpdateTitle.BackColor = System.Drawing.Color.Transparent;
-            this.labelCheckUpdateTitle.Font = new System.Drawing.Font("Arial", 18F);
-            this.labelCheckUpdateTitle.Location = new System.Drawing.Point(4, 7);
-            this.labelCheckUpdateTitle.Name = "labelCheckUpdateTitle";
-            this.labelCheckUpdateTitle.Size = new System.Drawing.Size(171, 27);
-            this.labelCheckUpdateTitle.TabIndex = 1;
-            this.labelCheckUpdateTitle.Text = "labelTitleName";
+            this.labelResult.BackColor = System.Drawing.Color.Transparent;
+            this.labelResult.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelResult.Location = new System.Drawing.Point(27, 691);
+            this.labelResult.Name = "labelResult";
+            this.labelResult.Size = new System.Drawing.Size(466, 22);
+            this.labelResult.TabIndex = 15;
+            this.labelResult.Text = "TIP !!!";
             // 
-            // labelCheckUpdateResult
+            // pictureBoxOption
             // 
-            this.labelCheckUpdateResult.BackColor = System.Drawing.Color.Transparent;
-            this.labelCheckUpdateResult.Font = new System.Drawing.Font("Arial", 14F);
-            this.labelCheckUpdateResult.Location = new System.Drawing.Point(18, 60);
-            this.labelCheckUpdateResult.Name = "labelCheckUpdateResult";
-            this.labelCheckUpdateResult.Size = new System.Drawing.Size(624, 74);
-            this.labelCheckUpdateResult.TabIndex = 2;
-            this.labelCheckUpdateResult.Text = "labelTip";
-            // 
-            // btnYES
-            // 
-            this.btnYES.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(45)))), ((int)(((byte)(32)))));
-            this.btnYES.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnYES.Font = new System.Drawing.Font("Arial", 14F);
-            this.btnYES.ForeColor = System.Drawing.Color.White;
-            this.btnYES.Location = new System.Drawing.Point(228, 161);
-            this.btnYES.Name = "btnYES";
-            this.btnYES.Size = new System.Drawing.Size(102, 55);
-            this.btnYES.TabIndex = 3;
-            this.btnYES.Text = "yes";
-            this.btnYES.UseVisualStyleBackColor = false;
-            this.btnYES.Click += new System.EventHandler(this.btnYes_ClickAsync);
-            // 
-            // btnNO
-            // 
-            this.btnNO.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(45)))), ((int)(((byte)(32)))));
-            this.btnNO.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnNO.Font = new System.Drawing.Font("Arial", 14F);
-            this.btnNO.ForeColor = System.Drawing.Color.White;
-            this.btnNO.Location = new System.Drawing.Point(333, 161);
-            this.btnNO.Name = "btnNO";
-            this.btnNO.Size = new System.Drawing.Size(102, 55);
-            this.btnNO.TabIndex = 4;
-            this.btnNO.Text = "no";
-            this.btnNO.UseVisualStyleBackColor = false;
-            this.btnNO.Click += new System.EventHandler(this.btnNo_Click);
+            this.pictureBoxOption.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxOption.Location = new System.Drawing.Point(794, 27);
+            this.pictureBoxOption.Name = "pictureBoxOption";
+            this.pictureBoxOption.Size = new System.Drawing.Size(43, 38);
+            this.pictureBoxOption.TabIndex = 26;
+            this.pictureBoxOption.TabStop = false;
+            this.pictureBoxOption.Click += new System.EventHandler(this.pictureBoxOption_Click);
             // 
             // pictureBoxExit
             // 
             this.pictureBoxExit.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBoxExit.Location = new System.Drawing.Point(623, 5);
+            this.pictureBoxExit.Location = new System.Drawing.Point(896, 27);
             this.pictureBoxExit.Name = "pictureBoxExit";
-            this.pictureBoxExit.Size = new System.Drawing.Size(27, 26);
-            this.pictureBoxExit.TabIndex = 5;
+            this.pictureBoxExit.Size = new System.Drawing.Size(43, 38);
+            this.pictureBoxExit.TabIndex = 25;
             this.pictureBoxExit.TabStop = false;
             this.pictureBoxExit.Click += new System.EventHandler(this.pictureBoxExit_Click);
             // 
-            // MessageForm
+            // pictureBoxMini
+            // 
+            this.pictureBoxMini.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxMini.Location = new System.Drawing.Point(846, 27);
+            this.pictureBoxMini.Name = "pictureBoxMini";
+            this.pictureBoxMini.Size = new System.Drawing.Size(43, 38);
+            this.pictureBoxMini.TabIndex = 24;
+            this.pictureBoxMini.TabStop = false;
+            this.pictureBoxMini.Click += new System.EventHandler(this.pictureBoxMini_Click);
+            // 
+            // labelBrand
+            // 
+            this.labelBrand.BackColor = System.Drawing.Color.Transparent;
+            this.labelBrand.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelBrand.Location = new System.Drawing.Point(483, 180);
+            this.labelBrand.Name = "labelBrand";
+            this.labelBrand.Size = new System.Drawing.Size(230, 35);
+            this.labelBrand.TabIndex = 38;
+            this.labelBrand.Text = "labelBrand";
+            // 
+            // labelType
+            // 
+            this.labelType.BackColor = System.Drawing.Color.Transparent;
+            this.labelType.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelType.Location = new System.Drawing.Point(483, 239);
+            this.labelType.Name = "labelType";
+            this.labelType.Size = new System.Drawing.Size(225, 35);
+            this.labelType.TabIndex = 39;
+            this.labelType.Text = "labelType";
+            // 
+            // labelFirmwareVer
+            // 
+            this.labelFirmwareVer.BackColor = System.Drawing.Color.Transparent;
+            this.labelFirmwareVer.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelFirmwareVer.Location = new System.Drawing.Point(483, 299);
+            this.labelFirmwareVer.Name = "labelFirmwareVer";
+            this.labelFirmwareVer.Size = new System.Drawing.Size(261, 35);
+            this.labelFirmwareVer.TabIndex = 40;
+            this.labelFirmwareVer.Text = "labelFirmwareVer";
+            // 
+            // labelMCUID
+            // 
+            this.labelMCUID.BackColor = System.Drawing.Color.Transparent;
+            this.labelMCUID.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelMCUID.Location = new System.Drawing.Point(483, 358);
+            this.labelMCUID.Name = "labelMCUID";
+            this.labelMCUID.Size = new System.Drawing.Size(236, 35);
+            this.labelMCUID.TabIndex = 41;
+            this.labelMCUID.Text = "labelMCUID";
+            // 
+            // labelReleaseDate
+            // 
+            this.labelReleaseDate.BackColor = System.Drawing.Color.Transparent;
+            this.labelReleaseDate.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelReleaseDate.Location = new System.Drawing.Point(483, 419);
+            this.labelReleaseDate.Name = "labelReleaseDate";
+            this.labelReleaseDate.Size = new System.Drawing.Size(263, 35);
+            this.labelReleaseDate.TabIndex = 42;
+            this.labelReleaseDate.Text = "labelReleaseDate";
+            // 
+            // labelExeNameVer
+            // 
+            this.labelExeNameVer.AutoSize = true;
+            this.labelExeNameVer.BackColor = System.Drawing.Color.Transparent;
+            this.labelExeNameVer.Font = new System.Drawing.Font("Arial", 18F);
+            this.labelExeNameVer.Location = new System.Drawing.Point(62, 38);
+            this.labelExeNameVer.Name = "labelExeNameVer";
+            this.labelExeNameVer.Size = new System.Drawing.Size(202, 27);
+            this.labelExeNameVer.TabIndex = 43;
+            this.labelExeNameVer.Text = "labelExeNameVer";
+            // 
+            // labelBrandValue
+            // 
+            this.labelBrandValue.AutoSize = true;
+            this.labelBrandValue.BackColor = System.Drawing.Color.Transparent;
+            this.labelBrandValue.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelBrandValue.Location = new System.Drawing.Point(742, 180);
+            this.labelBrandValue.Name = "labelBrandValue";
+            this.labelBrandValue.Size = new System.Drawing.Size(147, 22);
+            this.labelBrandValue.TabIndex = 44;
+            this.labelBrandValue.Text = "labelBrandValue";
+            // 
+            // labelTypeValue
+            // 
+            this.labelTypeValue.AutoSize = true;
+            this.labelTypeValue.BackColor = System.Drawing.Color.Transparent;
+            this.labelTypeValue.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelTypeValue.Location = new System.Drawing.Point(742, 239);
+            this.labelTypeValue.Name = "labelTypeValue";
+            this.labelTypeValue.Size = new System.Drawing.Size(139, 22);
+            this.labelTypeValue.TabIndex = 45;
+            this.labelTypeValue.Text = "labelTypeValue";
+            // 
+            // labelFirmwareVerValue
+            // 
+            this.labelFirmwareVerValue.AutoSize = true;
+            this.labelFirmwareVerValue.BackColor = System.Drawing.Color.Transparent;
+            this.labelFirmwareVerValue.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelFirmwareVerValue.Location = new System.Drawing.Point(742, 299);
+            this.labelFirmwareVerValue.Name = "labelFirmwareVerValue";
+            this.labelFirmwareVerValue.Size = new System.Drawing.Size(204, 22);
+            this.labelFirmwareVerValue.TabIndex = 46;
+            this.labelFirmwareVerValue.Text = "labelFirmwareVerValue";
+            // 
+            // labelMCUIDValue
+            // 
+            this.labelMCUIDValue.AutoSize = true;
+            this.labelMCUIDValue.BackColor = System.Drawing.Color.Transparent;
+            this.labelMCUIDValue.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelMCUIDValue.Location = new System.Drawing.Point(742, 358);
+            this.labelMCUIDValue.Name = "labelMCUIDValue";
+            this.labelMCUIDValue.Size = new System.Drawing.Size(159, 22);
+            this.labelMCUIDValue.TabIndex = 47;
+            this.labelMCUIDValue.Text = "labelMCUIDValue";
+            // 
+            // labelReleaseDateValue
+            // 
+            this.labelReleaseDateValue.AutoSize = true;
+            this.labelReleaseDateValue.BackColor = System.Drawing.Color.Transparent;
+            this.labelReleaseDateValue.Font = new System.Drawing.Font("Arial", 14F);
+            this.labelReleaseDateValue.Location = new System.Drawing.Point(742, 419);
+            this.labelReleaseDateValue.Name = "labelReleaseDateValue";
+            this.labelReleaseDateValue.Size = new System.Drawing.Size(208, 22);
+            this.labelReleaseDateValue.TabIndex = 48;
+            this.labelReleaseDateValue.Text = "labelReleaseDateValue";
+            // 
+            // pictureBoxProduct
+            // 
+            this.pictureBoxProduct.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxProduct.Location = new System.Drawing.Point(27, 150);
+            this.pictureBoxProduct.Name = "pictureBoxProduct";
+            this.pictureBoxProduct.Size = new System.Drawing.Size(300, 445);
+            this.pictureBoxProduct.TabIndex = 49;
+            this.pictureBoxProduct.TabStop = false;
+            // 
+            // btnCheckUpdate
+            // 
+            this.btnCheckUpdate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(45)))), ((int)(((byte)(32)))));
+            this.btnCheckUpdate.Font = new System.Drawing.Font("Arial", 16F);
+            this.btnCheckUpdate.ForeColor = System.Drawing.Color.White;
+            this.btnCheckUpdate.Location = new System.Drawing.Point(365, 512);
+            this.btnCheckUpdate.Name = "btnCheckUpdate";
+            this.btnCheckUpdate.Size = new System.Drawing.Size(270, 83);
+            this.btnCheckUpdate.TabIndex = 51;
+            this.btnCheckUpdate.Text = "Check Update  ";
+            this.btnCheckUpdate.UseVisualStyleBackColor = false;
+            this.btnCheckUpdate.Click += new System.EventHandler(this.btnCheckUpdate_Click);
+            // 
+            // btnFirmwareUpdate
+            // 
+            this.btnFirmwareUpdate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(45)))), ((int)(((byte)(32)))));
+            this.btnFirmwareUpdate.Font = new System.Drawing.Font("Arial", 16F);
+            this.btnFirmwareUpdate.ForeColor = System.Drawing.Color.White;
+            this.btnFirmwareUpdate.Location = new System.Drawing.Point(658, 512);
+            this.btnFirmwareUpdate.Name = "btnFirmwareUpdate";
+            this.btnFirmwareUpdate.Size = new System.Drawing.Size(270, 83);
+            this.btnFirmwareUpdate.TabIndex = 52;
+            this.btnFirmwareUpdate.Text = "Firmware Update";
+            this.btnFirmwareUpdate.UseVisualStyleBackColor = false;
+            this.btnFirmwareUpdate.Click += new System.EventHandler(this.btnFirmwareUpdate_Click);
+            // 
+            // pictureBoxWindowIcon
+            // 
+            this.pictureBoxWindowIcon.BackColor = System.Drawing.Color.Transparent;
+            this.pictureBoxWindowIcon.Location = new System.Drawing.Point(28, 35);
+            this.pictureBoxWindowIcon.Name = "pictureBoxWindowIcon";
+            this.pictureBoxWindowIcon.Size = new System.Drawing.Size(32, 32);
+            this.pictureBoxWindowIcon.TabIndex = 53;
+            this.pictureBoxWindowIcon.TabStop = false;
+            // 
+            // notifyIcon
+            // 
+            this.notifyIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon.Icon")));
+            this.notifyIcon.Text = "UpdateTool";
+            this.notifyIcon.Visible = true;
+            // 
+            // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));
-            this.ClientSize = new System.Drawing.Size(661, 240);
+            this.ClientSize = new System.Drawing.Size(960, 720);
+            this.Controls.Add(this.pictureBoxWindowIcon);
+            this.Controls.Add(this.btnFirmwareUpdate);
+            this.Controls.Add(this.btnCheckUpdate);
+            this.Controls.Add(this.pictureBoxProduct);
+            this.Controls.Add(this.labelReleaseDateValue);
+            this.Controls.Add(this.labelMCUIDValue);
+            this.Controls.Add(this.labelFirmwareVerValue);
+            this.Controls.Add(this.labelTypeValue);
+            this.Controls.Add(this.labelBrandValue);
+            this.Controls.Add(this.labelExeNameVer);
+            this.Controls.Add(this.labelReleaseDate);
+            this.Controls.Add(this.labelMCUID);
+            this.Controls.Add(this.labelFirmwareVer);
+            this.Controls.Add(this.labelType);
+            this.Controls.Add(this.labelBrand);
+            this.Controls.Add(this.pictureBoxOption);
             this.Controls.Add(this.pictureBoxExit);
-            this.Controls.Add(this.btnNO);
-            this.Controls.Add(this.btnYES);
-            this.Controls.Add(this.labelCheckUpdateResult);
-            this.Controls.Add(this.labelCheckUpdateTitle);
+            this.Controls.Add(this.pictureBoxMini);
+            this.Controls.Add(this.labelResult);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Name = "MessageForm";
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "CheckUpdateForm";
-            this.TopMost = true;
-            this.Load += new System.EventHandler(this.CheckUpdateForm_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseUp);
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxOption)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxExit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxMini)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxProduct)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxWindowIcon)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
-
         }
+
+        private System.Windows.Forms.Label labelResult;
+        private System.Windows.Forms.PictureBox pictureBoxMini;
+        private System.Windows.Forms.PictureBox pictureBoxExit;
+        private System.Windows.Forms.PictureBox pictureBoxOption;
+        private System.Windows.Forms.Label labelBrand;
+        private System.Windows.Forms.Label labelType;
+        private System.Windows.Forms.Label labelFirmwareVer;
+        private System.Windows.Forms.Label labelMCUID;
+        private System.Windows.Forms.Label labelReleaseDate;
+        private System.Windows.Forms.Label labelExeNameVer;
+        private System.Windows.Forms.Label labelBrandValue;
+        private System.Windows.Forms.Label labelTypeValue;
+        private System.Windows.Forms.Label labelFirmwareVerValue;
+        private System.Windows.Forms.Label labelMCUIDValue;
+        private System.Windows.Forms.Label labelReleaseDateValue;
+        private System.Windows.Forms.PictureBox pictureBoxProduct;
+        private MyButton btnCheckUpdate;
+        private MyButton btnFirmwareUpdate;
+        private System.Windows.Forms.PictureBox pictureBoxWindowIcon;
+        private System.Windows.Forms.NotifyIcon notifyIcon;
     }
 }
