@@ -131,14 +131,14 @@ namespace UpdateTool
             return true;
         }
 
-        public uint Receive(byte[] pBuffer, uint iLength, uint timout)
+        public uint Receive(byte[] pBuffer, uint iLength, uint timeout)
         {
             if (false == this.IsOpen)
                 return 0;
 
 
             uint TickCount = (uint)Environment.TickCount;
-            while (((uint)Environment.TickCount - TickCount) <= timout)
+            while (((uint)Environment.TickCount - TickCount) <= timeout)
             {
                 if ((uint)(this.BytesToRead) >= iLength)
                 {
@@ -154,10 +154,10 @@ namespace UpdateTool
         {
             byte CheckSum = 0;
             uint Len = 0;
-            int m_dwTickCount = Environment.TickCount;
+            int startTickCount = Environment.TickCount;
             byte[] ch = new byte[1];
 
-            while (((Environment.TickCount) - m_dwTickCount) <= 800)
+            while (((Environment.TickCount) - startTickCount) <= 800)
             {
                 //try to recv first header
                 if (Receive(buf, 1, 200) == 0)

@@ -206,7 +206,7 @@ namespace UpdateTool
             uint tReadLen = 0;
             uint tTotalFrame = 0;
             uint i, j;
-            uint tLineCheckSum = 0, tTotalCheckSum = 0, tTotalFileLen = 0, tRcvCheckSum;
+            uint tLastFrameLen = 0, tTotalCheckSum = 0, tTotalFileLen = 0, tRcvCheckSum;
             byte[] pTxBuf = new byte[1024];
 
             uint tMCUFrameLen;
@@ -216,15 +216,15 @@ namespace UpdateTool
 
             tMCUFrameLen = GetMCUOneFrameLen(m_str_device_type);
 
-            string tUrlPath;
+            string tFilePath;
 
             if (IsCT600HW1_0())
             {
-                tUrlPath = Path.Combine(m_strLocalFolderPath, requiredH1Files[0]);
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredH1Files[0]);
             }
             else
             {
-                tUrlPath = Path.Combine(m_strLocalFolderPath, requiredFiles[0]);
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredFiles[0]);
             }
 
   
@@ -245,7 +245,7 @@ namespace UpdateTool
             }
             else
             {
-                FileInfo tFileInfo = new FileInfo(tUrlPath);
+                FileInfo tFileInfo = new FileInfo(tFilePath);
                 if (tFileInfo.Exists)
                 {
                     tTotalFileLen = (uint)tFileInfo.Length;
@@ -277,14 +277,14 @@ namespace UpdateTool
                                     {
                                         tTotalCheckSum = 0;
                                         tReadLen = 0;
-                                        tLineCheckSum = tTotalFileLen % tMCUFrameLen;
-                                        tTotalFrame = tTotalFileLen / tMCUFrameLen + (tLineCheckSum == 0 ? 0 : (uint)1);
+                                        tLastFrameLen = tTotalFileLen % tMCUFrameLen;
+                                        tTotalFrame = tTotalFileLen / tMCUFrameLen + (tLastFrameLen == 0 ? 0 : (uint)1);
 
                                         for (i = 0; i < tTotalFrame; i++)
                                         {
                                             if (i + 1 == tTotalFrame)
                                             {
-                                                tTxLen = tLineCheckSum > 0 ? tLineCheckSum : tMCUFrameLen;
+                                                tTxLen = tLastFrameLen > 0 ? tLastFrameLen : tMCUFrameLen;
                                             }
                                             else
                                             {
@@ -316,10 +316,10 @@ namespace UpdateTool
                                             serialPort.SendCmd(0x8005);
 
                                             int iLoadingValue = 0;
-                                            uint flg11 = (uint)Environment.TickCount;
+                                            uint tStartTick = (uint)Environment.TickCount;
                                             do
                                             {
-                                                if ((uint)(Environment.TickCount - flg11) > 80000)
+                                                if ((uint)(Environment.TickCount - tStartTick) > 80000)
                                                 {
                                                     UpdateLabelResult("text_mcu_check_timeout");
                                                     this.Invoke(new Action(EnableAllControls));
@@ -327,7 +327,7 @@ namespace UpdateTool
                                                 }
                                                 else
                                                 {
-                                                    if ((uint)(Environment.TickCount - flg11) > 500)
+                                                    if ((uint)(Environment.TickCount - tStartTick) > 500)
                                                     {
                                                         if (iLoadingValue < 90)
                                                         {
@@ -366,7 +366,7 @@ namespace UpdateTool
 
         private void CommThreadMethodFLASH()
         {
-            uint temp, tRcvCheckSum;
+            uint tStartTick, tRcvCheckSum;
             uint tTxLen = 0;
             uint tReadLen = 0;
             uint tTotalFrame = 0;
@@ -377,21 +377,20 @@ namespace UpdateTool
             int tmp;
             byte[] pTxBuf = new byte[4096 + 20];
 
-            uint tLineCheckSum = 0;
+            uint tLastFrameLen = 0;
             uint tSPIFlashFrameOneLen;
-            uint ttt;
 
-            string tUrlPath;
+            string tFilePath;
 
             tSPIFlashFrameOneLen = GetSPIFlashOneFrameLen(m_str_device_type);
 
             if (IsCT600HW1_0())
             {
-                tUrlPath = Path.Combine(m_strLocalFolderPath, requiredH1Files[1]);
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredH1Files[1]);
             }
             else
             {
-                tUrlPath = Path.Combine(m_strLocalFolderPath, requiredFiles[1]);
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredFiles[1]);
             }
 
             UpdateProgressBar(0);
@@ -406,7 +405,7 @@ namespace UpdateTool
             {
                 tSPIFlashFileSize = (uint)((pTxBuf[2] << 24) + (pTxBuf[3] << 16) + (pTxBuf[4] << 8) + (pTxBuf[5]));
 
-                FileInfo tFileInfo = new FileInfo(tUrlPath);
+                FileInfo tFileInfo = new FileInfo(tFilePath);
 
                 if (tFileInfo.Exists)
                 {
@@ -420,15 +419,15 @@ namespace UpdateTool
                     {
                         UpdateLabelResult("text_flash_eraseall");
                         serialPort.SendCmd(0x6009);
-                        temp = (uint)Environment.TickCount;
+                        tStartTick = (uint)Environment.TickCount;
                         tmp = 0;
                                                
-                        uint flg = (uint)Environment.TickCount;
+                        uint tProgressTick = (uint)Environment.TickCount;
                         do
                         {
-                            if ((uint)(Environment.TickCount - flg) >= 500)
+                            if ((uint)(Environment.TickCount - tProgressTick) >= 500)
                             {
-                                flg = (uint)Environment.TickCount;
+                                tProgressTick = (uint)Environment.TickCount;
                                 if (tmp < 90)
                                 {
                                     tmp += 10;
@@ -436,7 +435,7 @@ namespace UpdateTool
                                 UpdateProgressBar(tmp);
                             }
 
-                            if ((uint)(Environment.TickCount - temp) > 50 * 1000)
+                            if ((uint)(Environment.TickCount - tStartTick) > 50 * 1000)
                             {
                                 UpdateLabelResult("text_flash_eraseall_fail");
                                 this.Invoke(new Action(EnableAllControls));
@@ -469,29 +468,29 @@ namespace UpdateTool
 
                                     tTotalCheckSum = 0;
                                     tReadLen = 0;
-                                    tLineCheckSum = tTotalFileLen % tSPIFlashFrameOneLen;
-                                    tTotalFrame = tTotalFileLen / tSPIFlashFrameOneLen + (tLineCheckSum == 0 ? 0 : (uint)1);
+                                    tLastFrameLen = tTotalFileLen % tSPIFlashFrameOneLen;
+                                    tTotalFrame = tTotalFileLen / tSPIFlashFrameOneLen + (tLastFrameLen == 0 ? 0 : (uint)1);
 
-                                    temp = (uint)Environment.TickCount;
+                                    tStartTick = (uint)Environment.TickCount;
                                     UpdateProgressBar(0);
                                     for (i = 0; i < tTotalFrame; i++)
                                     {
                                         if (i + 1 == tTotalFrame)
                                         {
-                                            ttt = tLineCheckSum > 0 ? tLineCheckSum : tSPIFlashFrameOneLen;
+                                            tTxLen = tLastFrameLen > 0 ? tLastFrameLen : tSPIFlashFrameOneLen;
                                         }
                                         else
                                         {
-                                            ttt = tSPIFlashFrameOneLen;
+                                            tTxLen = tSPIFlashFrameOneLen;
                                         }
 
-                                        pTxBuf = tReader.ReadBytes((int)ttt);
-                                        for (j = 0; j < ttt; j++)
+                                        pTxBuf = tReader.ReadBytes((int)tTxLen);
+                                        for (j = 0; j < tTxLen; j++)
                                         {
                                             tTotalCheckSum += pTxBuf[j];
                                         }
 
-                                        if (serialPort.SendRecvFrame(0x6008, i * tSPIFlashFrameOneLen, pTxBuf, ttt) != 0)
+                                        if (serialPort.SendRecvFrame(0x6008, i * tSPIFlashFrameOneLen, pTxBuf, tTxLen) != 0)
                                         {
                                             UpdateLabelResult("text_flash_program_fail");
                                             break;
@@ -512,11 +511,11 @@ namespace UpdateTool
 
                                         serialPort.SendCmd(0x600A);
 
-                                        temp = (uint)Environment.TickCount;
+                                        tStartTick = (uint)Environment.TickCount;
                                         tmp = 0;
                                         do
                                         {
-                                            if ((uint)(Environment.TickCount - temp) > 80000)
+                                            if ((uint)(Environment.TickCount - tStartTick) > 80000)
                                             {
                                                 UpdateLabelResult("text_flash_check_timeout");
                                                 this.Invoke(new Action(EnableAllControls));
@@ -524,7 +523,7 @@ namespace UpdateTool
                                             }
                                             else
                                             {
-                                                if ((uint)(Environment.TickCount - temp) > 500)
+                                                if ((uint)(Environment.TickCount - tStartTick) > 500)
                                                 {
                                                     if (tmp < 90)
                                                     {
@@ -637,7 +636,7 @@ namespace UpdateTool
             uint tTxLen = 0;
             uint tTotalFrame = 0;
             uint i, j;
-            uint tLineCheckSum = 0, tTotalCheckSum = 0, tTotalFileLen = 0, tRcvCheckSum;
+            uint tLastFrameLen = 0, tTotalCheckSum = 0, tTotalFileLen = 0, tRcvCheckSum;
             byte[] pTxBuf = new byte[4096 + 20];
 
             int tmp;
@@ -712,13 +711,13 @@ namespace UpdateTool
 
                     tTotalCheckSum = 0;
                     tReadLen = 0;
-                    tLineCheckSum = tTotalFileLen % tMCUFrameLen;
-                    tTotalFrame = tTotalFileLen / tMCUFrameLen + (tLineCheckSum == 0 ? 0 : (uint)1);
+                    tLastFrameLen = tTotalFileLen % tMCUFrameLen;
+                    tTotalFrame = tTotalFileLen / tMCUFrameLen + (tLastFrameLen == 0 ? 0 : (uint)1);
                     for (i = 0; i < tTotalFrame; i++)
                     {
                         if (i + 1 == tTotalFrame)
                         {
-                            tTxLen = tLineCheckSum > 0 ? tLineCheckSum : tMCUFrameLen;
+                            tTxLen = tLastFrameLen > 0 ? tLastFrameLen : tMCUFrameLen;
                         }
                         else
                         {
@@ -750,17 +749,17 @@ namespace UpdateTool
 
             serialPort.SendCmd(0x8005);
             iLoadingValue = 0;
-            uint flg11 = (uint)Environment.TickCount;
+            uint tStartTick = (uint)Environment.TickCount;
             do
             {
-                if ((uint)(Environment.TickCount - flg11) > 80000)
+                if ((uint)(Environment.TickCount - tStartTick) > 80000)
                 {
                     UpdateLabelResult("text_mcu_check_timeout");
                     this.Invoke(new Action(EnableAllControls));
                     return;
                 }
 
-                if ((uint)(Environment.TickCount - flg11) > 500)
+                if ((uint)(Environment.TickCount - tStartTick) > 500)
                 {
                     if (iLoadingValue < 96)
                     {
@@ -819,22 +818,22 @@ namespace UpdateTool
             // 开始擦除
             UpdateLabelResult("text_flash_eraseall");
             serialPort.SendCmd(0x6009);
-            uint temp, flg;
-            temp = (uint)Environment.TickCount;
+            uint tProgressTick;
+            tStartTick = (uint)Environment.TickCount;
             tmp = 0;
-            flg = (uint)Environment.TickCount;
+            tProgressTick = (uint)Environment.TickCount;
             do
             {
-                if ((uint)(Environment.TickCount - flg) >= 500)
+                if ((uint)(Environment.TickCount - tProgressTick) >= 500)
                 {
-                    flg = (uint)Environment.TickCount;
+                    tProgressTick = (uint)Environment.TickCount;
                     if (tmp < 96)
                     {
                         tmp++;
                     }
                     UpdateProgressBar(tmp);
                 }
-                if ((uint)(Environment.TickCount - temp) > 50 * 1000)
+                if ((uint)(Environment.TickCount - tStartTick) > 50 * 1000)
                 {
                     UpdateLabelResult("text_flash_eraseall_fail");
                     this.Invoke(new Action(EnableAllControls));
@@ -864,17 +863,17 @@ namespace UpdateTool
 
                     tTotalCheckSum = 0;
                     tReadLen = 0;
-                    tLineCheckSum = tTotalFileLen % tSPIFlashFrameLen;
-                    tTotalFrame = tTotalFileLen / tSPIFlashFrameLen + (tLineCheckSum == 0 ? 0 : (uint)1);
+                    tLastFrameLen = tTotalFileLen % tSPIFlashFrameLen;
+                    tTotalFrame = tTotalFileLen / tSPIFlashFrameLen + (tLastFrameLen == 0 ? 0 : (uint)1);
 
-                    temp = (uint)Environment.TickCount;
+                    tStartTick = (uint)Environment.TickCount;
                     UpdateProgressBar(0);
 
                     for (i = 0; i < tTotalFrame; i++)
                     {
                         if (i + 1 == tTotalFrame)
                         {
-                            tTxLen = tLineCheckSum > 0 ? tLineCheckSum : tSPIFlashFrameLen;
+                            tTxLen = tLastFrameLen > 0 ? tLastFrameLen : tSPIFlashFrameLen;
                         }
                         else
                         {
@@ -908,21 +907,21 @@ namespace UpdateTool
 
                         serialPort.SendCmd(0x600A);
 
-                        temp = (uint)Environment.TickCount;
-                        flg = (uint)Environment.TickCount;
+                        tStartTick = (uint)Environment.TickCount;
+                        tProgressTick = (uint)Environment.TickCount;
                         iLoadingValue = 0;
                         do
                         {
-                            if ((uint)(Environment.TickCount - temp) > 80000)
+                            if ((uint)(Environment.TickCount - tStartTick) > 80000)
                             {
                                 UpdateLabelResult("text_flash_check_timeout");
                                 this.Invoke(new Action(EnableAllControls));
                                 return;
                             }
 
-                            if ((uint)(Environment.TickCount - flg) > 500)
+                            if ((uint)(Environment.TickCount - tProgressTick) > 500)
                             {
-                                flg = (uint)Environment.TickCount;
+                                tProgressTick = (uint)Environment.TickCount;
                                 if (iLoadingValue < 96)
                                 {
                                     iLoadingValue += 2;
@@ -1335,7 +1334,7 @@ namespace UpdateTool
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    HttpResponseMessage response = await client.GetAsync(m_strRemoteForderPath);
+                    HttpResponseMessage response = await client.GetAsync(m_strRemoteFolderPath);
                     if (!response.IsSuccessStatusCode)
                     {
                         UpdateLabelResult("text_connect_server_fail");
@@ -1424,7 +1423,7 @@ namespace UpdateTool
 
         public static async Task<bool> CheckFolderContainsFile(string folderName, string fileName)
         {
-            string folderUrl = m_strRemoteForderPath + folderName + "/";
+            string folderUrl = m_strRemoteFolderPath + folderName + "/";
             using (HttpClient client = new HttpClient())
             {
                 HttpResponseMessage response = await client.GetAsync(folderUrl);

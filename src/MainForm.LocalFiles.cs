@@ -54,9 +54,9 @@ namespace UpdateTool
         {
             string[] tDeviceInfo = null;
             byte[] pTxBuf = new byte[256];
-            long tSPIFlashFileSize = 0;
+            long tFileSize = 0;
             string[] files = null;
-            string tSPIFlashPath = string.Empty;
+            string tFilePath = string.Empty;
             FileInfo tFileInfo = null;
             bool requiredFilesExist = false;
 
@@ -98,22 +98,22 @@ namespace UpdateTool
             // check FLASH.BIN
             if (IsCT600HW1_0())
             {
-                tSPIFlashPath = Path.Combine(m_strLocalFolderPath, "FLASHH1.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, "FLASHH1.BIN");
             }
             else
             {
-                tSPIFlashPath = Path.Combine(m_strLocalFolderPath, "FLASH.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, "FLASH.BIN");
             }
-            tFileInfo = new FileInfo(tSPIFlashPath);
+            tFileInfo = new FileInfo(tFilePath);
             if (!tFileInfo.Exists)
             {
                 m_emCheck = CheckOptions.LocalFolderOrFilesMissed;
                 return;
             }
 
-            tSPIFlashFileSize = (uint)tFileInfo.Length;
+            tFileSize = (uint)tFileInfo.Length;
 
-            if (tSPIFlashFileSize < 1024)
+            if (tFileSize < 1024)
             {
                 m_emCheck = CheckOptions.LocalFileErrNeedUpdate;
                 return;
@@ -135,22 +135,22 @@ namespace UpdateTool
             
             if(IsCT600HW1_0())
             {
-                tSPIFlashPath = Path.Combine(m_strLocalFolderPath, "DIAGH1.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, "DIAGH1.BIN");
             }
             else
             {
-                tSPIFlashPath = Path.Combine(m_strLocalFolderPath, "DIAG.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, "DIAG.BIN");
             }
 
-            tFileInfo = new FileInfo(tSPIFlashPath);
+            tFileInfo = new FileInfo(tFilePath);
             if (!tFileInfo.Exists)
             {
                 m_emCheck = CheckOptions.LocalFolderOrFilesMissed;
                 return;
             }
 
-            tSPIFlashFileSize = (uint)tFileInfo.Length;
-            if (tSPIFlashFileSize < 1024)
+            tFileSize = (uint)tFileInfo.Length;
+            if (tFileSize < 1024)
             {
                 m_emCheck = CheckOptions.LocalFileErrNeedUpdate;
                 return;
@@ -167,7 +167,7 @@ namespace UpdateTool
                         return;
                     }
 
-                    tSPIFlashFileSize -= 5;
+                    tFileSize -= 5;
 
                     tReader.BaseStream.Seek(0x6649, System.IO.SeekOrigin.Begin);
                     pTxBuf = tReader.ReadBytes(164);

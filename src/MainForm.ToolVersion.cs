@@ -78,8 +78,8 @@ namespace UpdateTool
         {
             using (HttpClient client = new HttpClient())
             {
-                string diagFileUrl = $"{baseUrl}/{versionFolder}/UpdateTool.exe";
-                HttpResponseMessage response = await client.GetAsync(diagFileUrl);
+                string updateToolUrl = $"{baseUrl}/{versionFolder}/UpdateTool.exe";
+                HttpResponseMessage response = await client.GetAsync(updateToolUrl);
 
                 // 如果响应成功，并且状态码为 200，则说明该版本有效
                 return response.IsSuccessStatusCode;

@@ -15,7 +15,7 @@ namespace UpdateTool
         public static string strRemoteUpdateToolPath = string.Empty;
 
         //net path
-        public static string m_strRemoteForderPath = @"http://updates.example/uploads/YH/";
+        public static string m_strRemoteFolderPath = @"http://updates.example/uploads/YH/";
 
         //local path
         public static string m_strLocalFolderPath = string.Empty;

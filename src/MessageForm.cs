@@ -39,7 +39,7 @@ namespace UpdateTool
             Close();
         }
 
-        private void CheckUpdateForm_Load(object sender, EventArgs e)
+        private void MessageForm_Load(object sender, EventArgs e)
         {
 
         }
@@ -52,7 +52,7 @@ namespace UpdateTool
             {
                 using (HttpClient client = new HttpClient())
                 {
-                    HttpResponseMessage response = await client.GetAsync(MainForm.m_strRemoteForderPath);
+                    HttpResponseMessage response = await client.GetAsync(MainForm.m_strRemoteFolderPath);
 
                     if (response.IsSuccessStatusCode)
                     {
@@ -80,22 +80,22 @@ namespace UpdateTool
                                     if (folderName != "..")
                                     {
                                         bool containsDiagBin = false;
-                                        bool containsMCUBin = false;
+                                        bool containsFlashBin = false;
 
                                         
                                         if(MainForm.IsCT600HW1_0() == true)
                                         {
                                             containsDiagBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredH1Files[0]);
-                                            containsMCUBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredH1Files[1]);
+                                            containsFlashBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredH1Files[1]);
                                         }
                                         else
                                         {
                                             containsDiagBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredFiles[0]);
-                                            containsMCUBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredFiles[1]);
+                                            containsFlashBin = await MainForm.CheckFolderContainsFile(folderName, MainForm.requiredFiles[1]);
                                         }
 
                                         //check file 
-                                        if ( containsDiagBin && containsMCUBin)
+                                        if ( containsDiagBin && containsFlashBin)
                                         {
                                             MainForm.m_RemoteVerFolderNames.Add(folderName);
                                         }
@@ -204,7 +204,7 @@ namespace UpdateTool
             {
                 foreach (string file in FilesToDownload)
                 {
-                    string fileFromTo = MainForm.m_strRemoteForderPath + MainForm.m_strRemoteNewestVer + "/" + file;
+                    string fileUrl = MainForm.m_strRemoteFolderPath + MainForm.m_strRemoteNewestVer + "/" + file;
                     string outputPath = Path.Combine(MainForm.m_strLocalFolderPath, file);
 
                     string subFolderPath = Path.GetDirectoryName(outputPath);
@@ -213,7 +213,7 @@ namespace UpdateTool
                         Directory.CreateDirectory(subFolderPath);
                     }
 
-                    webClient.DownloadFile(fileFromTo, outputPath);
+                    webClient.DownloadFile(fileUrl, outputPath);
 
                 }
 
@@ -344,7 +344,7 @@ namespace UpdateTool
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "CheckUpdateForm";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.CheckUpdateForm_Load);
+            this.Load += new System.EventHandler(this.MessageForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxExit)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

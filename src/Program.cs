@@ -18,9 +18,9 @@ namespace UpdateTool
 
             // The main form is built only to drop its tray icon and stay hidden; Application.Run
             // without a form keeps the loop alive after the serial form closes.
-            MainForm form0 = new MainForm();
-            form0.DisposeNotifyIcon();
-            form0.Hide();
+            MainForm mainForm = new MainForm();
+            mainForm.DisposeNotifyIcon();
+            mainForm.Hide();
 
             SSCOMForm sscomForm = new SSCOMForm();
             sscomForm.Show();

@@ -148,9 +148,9 @@ namespace UpdateTool
             this.Text = "SoftUpdate";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.SelfUpdateForm_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SoftUpdateForm_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.SoftUpdateForm_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SoftUpdateForm_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.SelfUpdateForm_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.SelfUpdateForm_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.SelfUpdateForm_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxExit)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

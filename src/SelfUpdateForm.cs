@@ -187,7 +187,7 @@ namespace UpdateTool
             return versions[0];
         }
 
-        private void SoftUpdateForm_MouseUp(object sender, MouseEventArgs e)
+        private void SelfUpdateForm_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -195,11 +195,11 @@ namespace UpdateTool
             }
         }
 
-        private void SoftUpdateForm_MouseMove(object sender, MouseEventArgs e)
+        private void SelfUpdateForm_MouseMove(object sender, MouseEventArgs e)
         {
         }
 
-        private void SoftUpdateForm_MouseDown(object sender, MouseEventArgs e)
+        private void SelfUpdateForm_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
