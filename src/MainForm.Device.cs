@@ -203,7 +203,6 @@ namespace UpdateTool
         private void CommThreadMethodMCU()
         {
             uint tTxLen = 0;
-            uint tReadLen = 0;
             uint tTotalFrame = 0;
             uint i, j;
             uint tLastFrameLen = 0, tTotalCheckSum = 0, tTotalFileLen = 0, tRcvCheckSum;
@@ -276,7 +275,6 @@ namespace UpdateTool
                                     else
                                     {
                                         tTotalCheckSum = 0;
-                                        tReadLen = 0;
                                         tLastFrameLen = tTotalFileLen % tMCUFrameLen;
                                         tTotalFrame = tTotalFileLen / tMCUFrameLen + (tLastFrameLen == 0 ? 0 : (uint)1);
 
@@ -471,7 +469,6 @@ namespace UpdateTool
                                     tLastFrameLen = tTotalFileLen % tSPIFlashFrameOneLen;
                                     tTotalFrame = tTotalFileLen / tSPIFlashFrameOneLen + (tLastFrameLen == 0 ? 0 : (uint)1);
 
-                                    tStartTick = (uint)Environment.TickCount;
                                     UpdateProgressBar(0);
                                     for (i = 0; i < tTotalFrame; i++)
                                     {
@@ -866,7 +863,6 @@ namespace UpdateTool
                     tLastFrameLen = tTotalFileLen % tSPIFlashFrameLen;
                     tTotalFrame = tTotalFileLen / tSPIFlashFrameLen + (tLastFrameLen == 0 ? 0 : (uint)1);
 
-                    tStartTick = (uint)Environment.TickCount;
                     UpdateProgressBar(0);
 
                     for (i = 0; i < tTotalFrame; i++)
@@ -1009,7 +1005,6 @@ namespace UpdateTool
         {
             bool result = false;
 
-            serialPort = null;
             serialPort = new CustomSerialPort(m_strSerialPortNum, bps);
             try
             {
@@ -1415,7 +1410,6 @@ namespace UpdateTool
                     UpdateLabelResult("text_remote_file_err");
                     return false;
                 }
-                m_strRemoteNewestVer = m_strRemoteNewestVer.Trim();
                 m_strRemoteNewestVer = m_RemoteVerFolderNames.Find(name => float.Parse(name.Substring(1), CultureInfo.InvariantCulture) == tMaxVer);
                 return true;
             }

@@ -43,7 +43,7 @@ namespace UpdateTool
                 {
                     customProgressBar.Invoke((MethodInvoker)(() =>
                     {
-                        customProgressBar.Value = (int)(uDownloadFileCount * 33 + (e.ProgressPercentage / 3));
+                        customProgressBar.Value = uDownloadFileCount * 33 + (e.ProgressPercentage / 3);
                     }));
                 }
 
@@ -58,13 +58,13 @@ namespace UpdateTool
                         switch (uDownloadFileCount)
                         {
                             case 0:
-                                customProgressBar.Value = (int)(1 * 33); // 第一个文件完成的进度
+                                customProgressBar.Value = 1 * 33; // 第一个文件完成的进度
                                 break;
                             case 1:
-                                customProgressBar.Value = (int)(2 * 33); // 第二个文件完成的进度
+                                customProgressBar.Value = 2 * 33; // 第二个文件完成的进度
                                 break;
                             case 2:
-                                customProgressBar.Value = (int)(3 * 33); // 第三个文件完成的进度
+                                customProgressBar.Value = 3 * 33; // 第三个文件完成的进度
                                 break;
                             
                             default:

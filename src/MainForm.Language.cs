@@ -20,8 +20,6 @@ namespace UpdateTool
         public static string GetTextFromResx(string key)
         {
             string language = m_strCurrentLang;
-            language.Trim();
-            language.ToUpper();
 
             if (language.Length == 2)
             {
@@ -69,8 +67,6 @@ namespace UpdateTool
         {
             string tmpStr = string.Empty;
             string language = m_strCurrentLang;
-            language.Trim();
-            language.ToUpper();
 
             if (language.Length == 2)
             {
@@ -159,7 +155,6 @@ namespace UpdateTool
                 Settings.Default.LastSelectLang = m_strCurrentLang;
                 Settings.Default.Save();
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(m_strCurrentLang);
-                m_strCurrentLang = m_strCurrentLang;
             }
             return m_strCurrentLang;
         }

@@ -112,7 +112,7 @@ namespace UpdateTool
                 System.Version currentRemoteMaxVersion = Version.Parse(strRemoteUpdateToolMaxVer.Substring(1));
                 System.Version currentSoftVersion = Version.Parse(STR_CUR_SOFT_VER.Substring(1));
 
-                if ((int)currentRemoteMaxVersion.CompareTo(currentSoftVersion) > 0)
+                if (currentRemoteMaxVersion.CompareTo(currentSoftVersion) > 0)
                 {
                     strRemoteUpdateToolPath = baseUrl + "/" + strRemoteUpdateToolMaxVer;
                     return true;

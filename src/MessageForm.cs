@@ -149,7 +149,6 @@ namespace UpdateTool
                 return false;
             }
 
-            MainForm.m_strRemoteNewestVer = MainForm.m_strRemoteNewestVer.Trim();
             MainForm.m_strRemoteNewestVer = MainForm.m_RemoteVerFolderNames.Find(name => float.Parse(name.Substring(1), System.Globalization.CultureInfo.InvariantCulture) == maxVersion);
 
             return true;

@@ -325,7 +325,7 @@ namespace UpdateTool
                     // 如果需要等待进程完全退出（可选）
                     process.WaitForExit();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // 捕获并处理异常
                 }
@@ -442,7 +442,6 @@ namespace UpdateTool
 
                 labelTip.Text = MainForm.GetTextFromResx("text_update_success");
 
-                string exePath = AppDomain.CurrentDomain.BaseDirectory+"kupdatetool.exe"; // 本地 EXE 路径
                 string arguments = "\"" + currentProcessName + "\"" + "  "
                     + "\"" + currentExeFolderPath + "\"" + "  "
                     + "\"" + currentExePath  + "\"" + "    "
@@ -451,7 +450,7 @@ namespace UpdateTool
 
                 ProcessStartInfo startInfo = new ProcessStartInfo
                 {
-                    FileName = exePath,
+                    FileName = localEatExePath,
                     Arguments = arguments,
                     UseShellExecute = false,
                     CreateNoWindow = true
