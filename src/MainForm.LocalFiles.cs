@@ -98,11 +98,11 @@ namespace UpdateTool
             // check FLASH.BIN
             if (IsCT600HW1_0())
             {
-                tFilePath = Path.Combine(m_strLocalFolderPath, "FLASHH1.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredH1Files[1]);
             }
             else
             {
-                tFilePath = Path.Combine(m_strLocalFolderPath, "FLASH.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredFiles[1]);
             }
             tFileInfo = new FileInfo(tFilePath);
             if (!tFileInfo.Exists)
@@ -135,11 +135,11 @@ namespace UpdateTool
             
             if(IsCT600HW1_0())
             {
-                tFilePath = Path.Combine(m_strLocalFolderPath, "DIAGH1.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredH1Files[0]);
             }
             else
             {
-                tFilePath = Path.Combine(m_strLocalFolderPath, "DIAG.BIN");
+                tFilePath = Path.Combine(m_strLocalFolderPath, requiredFiles[0]);
             }
 
             tFileInfo = new FileInfo(tFilePath);

@@ -96,7 +96,7 @@ namespace UpdateTool
             labelSoftVer.Location = new System.Drawing.Point(39, 102);
             labelTip.Location = new System.Drawing.Point(39, 144);
             labelSoftName.Text = MainForm.GetTextFromResx("text_soft_name") + " : " + MainForm.GetTextFromResx("text_tool_name");
-            labelSoftVer.Text = MainForm.GetTextFromResx("text_soft_cur_ver") + " : " + "V2.4";
+            labelSoftVer.Text = MainForm.GetTextFromResx("text_soft_cur_ver") + " : " + MainForm.STR_CUR_SOFT_VER;
 
             if (bFoundSelfNewestVer == true)
             {
@@ -127,7 +127,7 @@ namespace UpdateTool
                 // 找到最大有效版本并下载文件
                 MainForm.strRemoteUpdateToolMaxVer = GetMaxVersion(validVersions);
                 Version versionRemote = Version.Parse(MainForm.strRemoteUpdateToolMaxVer.Substring(1));
-                Version versionLocal = Version.Parse("V2.4".Substring(1));
+                Version versionLocal = Version.Parse(MainForm.STR_CUR_SOFT_VER.Substring(1));
                 if (versionRemote > versionLocal)
                 {
                     MainForm.strRemoteUpdateToolPath = serverSoftUrl + "/" + MainForm.strRemoteUpdateToolMaxVer;
@@ -293,7 +293,7 @@ namespace UpdateTool
             labelSoftVer.Location = new System.Drawing.Point(39, 102);
             labelTip.Location = new System.Drawing.Point(39, 144);
             labelSoftName.Text = MainForm.GetTextFromResx("text_soft_name") + " : " + MainForm.GetTextFromResx("text_tool_name");
-            labelSoftVer.Text = MainForm.GetTextFromResx("text_soft_cur_ver") + " : " + "V2.4";
+            labelSoftVer.Text = MainForm.GetTextFromResx("text_soft_cur_ver") + " : " + MainForm.STR_CUR_SOFT_VER;
 
             if (bFoundSelfNewestVer == true)
             {
