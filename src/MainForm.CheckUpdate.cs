@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using static UpdateTool.ComFun;
 using System.Net.Http;
 using HtmlAgilityPack;
 using Microsoft.Win32;

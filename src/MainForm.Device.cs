@@ -13,7 +13,6 @@ using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Forms;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 using HtmlAgilityPack;
 using Microsoft.Win32;
 using System.Globalization;

@@ -4,7 +4,6 @@ using System.Resources;
 using System.Net.Http;
 using System;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 using HtmlAgilityPack;
 using Microsoft.Win32;
 

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Globalization;
 using UpdateTool.Properties;
 using System.Threading;
-using static UpdateTool.ComFun;
 
 namespace UpdateTool
 {

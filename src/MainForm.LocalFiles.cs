@@ -5,7 +5,6 @@ using System.Net.Http;
 using System;
 using System.Text;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 using System.Linq;
 
 namespace UpdateTool

@@ -2,7 +2,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 
 namespace UpdateTool
 {

@@ -6,7 +6,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 using HtmlAgilityPack;
 using Microsoft.Win32;
 

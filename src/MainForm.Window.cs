@@ -3,7 +3,6 @@ using System.Resources;
 using System.Net.Http;
 using System;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 using Microsoft.Win32;
 
 namespace UpdateTool

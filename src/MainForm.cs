@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Net.Http;
 using UpdateTool.Properties;
-using static UpdateTool.ComFun;
 using HtmlAgilityPack;
 
 namespace UpdateTool
