@@ -1282,7 +1282,6 @@ namespace UpdateTool
             {
                 string major = match.Groups[1].Value;
                 string minor = match.Groups[2].Value.PadLeft(1, '0');
-                string patch = match.Groups[3].Value;
 
                 return $"V{major}.{minor}";
             }
@@ -1320,8 +1319,6 @@ namespace UpdateTool
 
         public async Task<bool> MyWebRequest()
         {
-            string pageContent = string.Empty;
-
             UpdateLabelResult("text_server_connecting");
 
             try

@@ -43,14 +43,12 @@ namespace UpdateTool
 
             if (Value == 0)
             {
-                int emptySegmentCount = (this.Width - Value) / (segmentWidth + segmentGap);
                 // Define drawing area
                 int controlWidth = this.Width; // 使用整个控件宽度
                 int controlHeight = this.Height;  // 定义控件的高度
 
                 // Calculate number of segments
                 int totalSegments = controlWidth / (segmentWidth + segmentGap);
-                int segmentRadius = segmentWidth / 2;
 
                 // Set colors
                 Color filledColor = Color.Transparent; // Solid blue
@@ -100,7 +98,6 @@ namespace UpdateTool
 
                 // Calculate number of segments
                 int totalSegments = (controlWidth) / (segmentWidth + segmentGap);
-                int segmentRadius = segmentWidth / 2;
 
 
                 // Set colors
